@@ -1,0 +1,11 @@
+namespace ALBEVAN.Common.Core.Enums
+{
+    public enum DayPart
+    {
+        EarlyMorning,
+        LateMorning,
+        LunchHour,
+        Afternoon,
+        Evening
+    }
+}

@@ -1,0 +1,15 @@
+using ALBEVAN.Common.Core.Resources;
+
+namespace ALBEVAN.Common.Core
+{
+    public enum DrawerImage
+	{
+        Home,
+        Create,
+        Card,
+        Info,
+        Setting,
+        Feedback,
+        SignOut
+	}
+}

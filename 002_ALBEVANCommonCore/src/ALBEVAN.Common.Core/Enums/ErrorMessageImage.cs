@@ -1,0 +1,8 @@
+namespace ALBEVAN.Common.Core.Enums
+{
+	public enum ErrorMessageImage
+	{
+		Error,
+		Close
+	}
+}

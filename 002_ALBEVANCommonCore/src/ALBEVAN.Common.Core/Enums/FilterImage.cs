@@ -1,0 +1,10 @@
+namespace ALBEVAN.Common.Core.Enums
+{
+	public enum FilterImage
+	{
+		Done,
+		DoneDisabled,
+		Cancel,
+		ViewClubs
+	}
+}

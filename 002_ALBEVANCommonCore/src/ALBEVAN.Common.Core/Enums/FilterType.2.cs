@@ -1,0 +1,12 @@
+namespace ALBEVAN.Common.Core.Enums
+{
+	public enum FilterType
+	{
+		None,
+		Location,
+		Instructor,
+        Classes,
+        TimePeriod,
+        GeoLocation
+	}
+}

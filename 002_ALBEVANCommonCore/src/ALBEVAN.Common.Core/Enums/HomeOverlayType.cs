@@ -1,0 +1,9 @@
+namespace ALBEVAN.Common.Core.Enums
+{
+	public enum HomeOverlayType
+	{
+		First,
+		Second,
+		Third
+	}
+}

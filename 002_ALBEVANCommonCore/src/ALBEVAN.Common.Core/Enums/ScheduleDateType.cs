@@ -1,0 +1,9 @@
+namespace ALBEVAN.Common.Core.Enums
+{
+	public enum ScheduleDateType
+	{
+		PreviousWeek,
+		CurrentWeek,
+		NextWeek
+	}
+}

@@ -1,0 +1,14 @@
+namespace ALBEVAN.Common.Core.Models
+{
+	public enum BaseDialogType
+	{
+		HrMonitor,
+        PairingUnsuccesful,
+        BTDisabled,
+        ActivitySelect,
+        WorkoutSessionActive,
+        IncompleteSession,
+        GPSDisabled,
+        VoiceTimedIntervalSelect,
+	}
+}

@@ -1,0 +1,8 @@
+namespace ALBEVAN.Common.Core.Resources
+{
+	public enum ApplicationType
+	{
+		GroupFitness,
+		Yoga
+	}
+}

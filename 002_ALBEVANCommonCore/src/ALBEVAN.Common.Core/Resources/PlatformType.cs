@@ -1,0 +1,9 @@
+namespace ALBEVAN.Common.Core.Resources
+{
+	public enum PlatformType
+	{
+		Unknown,
+		iOS,
+		Anroid
+	}
+}

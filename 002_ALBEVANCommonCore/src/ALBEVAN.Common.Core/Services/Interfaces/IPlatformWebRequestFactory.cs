@@ -1,0 +1,7 @@
+namespace ALBEVAN.Common.Core.Services.Interfaces
+{
+    public interface IPlatformWebRequestFactory
+    {
+        IPlatformWebRequest Create (string url);
+    }
+}

@@ -1,0 +1,7 @@
+namespace ALBEVAN.Common.Core.Services.Interfaces
+{
+    public interface IPlatformWebResponce
+    {
+        int StatusCode { get; set; }
+    }
+}

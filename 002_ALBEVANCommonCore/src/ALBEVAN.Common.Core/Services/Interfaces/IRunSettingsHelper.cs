@@ -1,0 +1,8 @@
+namespace ALBEVAN.Common.Core.Services.Interfaces
+{
+    public interface IRunSettingsHelper
+    {
+        void RunWifiSettings();
+        void RunLocationsSettings();
+    }
+}

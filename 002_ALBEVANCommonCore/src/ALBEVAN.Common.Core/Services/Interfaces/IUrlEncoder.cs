@@ -1,0 +1,7 @@
+namespace ALBEVAN.Common.Core.Services.Interfaces
+{
+    public interface IUrlEncoder
+    {
+        string Encode (string url);
+    }
+}

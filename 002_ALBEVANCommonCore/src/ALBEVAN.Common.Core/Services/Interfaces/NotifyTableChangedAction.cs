@@ -1,0 +1,8 @@
+namespace ALBEVAN.Common.Core.Services.Interfaces
+{
+    public enum NotifyTableChangedAction {
+        Insert,
+        Update,
+        Delete,
+    }
+}

@@ -1,0 +1,64 @@
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using ALBEVAN.Common.Core.Resources;
+using Cirrious.MvvmCross.ViewModels;
+
+namespace ALBEVAN.Common.Core.ViewModels.Dialogs
+{
+    public class BaseDialogNavigationViewModel : MvxViewModel, IDialogNavigation , INormalNavigation
+    {
+        public async Task<bool> Push<TViewModel>() where TViewModel : IMvxViewModel
+        {
+            if (AppRes.Platform == PlatformType.Anroid) 
+            {
+                ShowViewModel<TViewModel>();
+            }
+            else if (AppRes.Platform == PlatformType.iOS)
+            {
+                ShowViewModel<TViewModel>();
+            }
+            if (IsTypeContainsInterface<TViewModel, IDialogNavigation>() == false)
+            {
+                return true;
+            }
+            else
+            {
+
+                var result =  BaseDialogViewModel.BooleanResultTask();
+                return await result;
+            }
+
+        }
+
+        protected bool IsTypeContainsInterface<T, I>()
+        {
+            var typeInfo = typeof(T).GetTypeInfo();
+            return typeInfo.GetRuntimeInterfaceMap(typeof(I)).TargetMethods.Any();
+        }
+
+        public void Pop()
+        {
+            if (AppRes.Platform == PlatformType.Anroid) 
+            {
+                ChangePresentation(new MvxClosePresentationHint(this));
+            }
+            else if (AppRes.Platform == PlatformType.iOS)
+            {
+                ChangePresentation(new MvxClosePresentationHint(this));
+            }
+        }
+
+        public void CloseRoot()
+        {
+            if (AppRes.Platform == PlatformType.Anroid)
+            {
+                ChangePresentation(new MvxClosePresentationHint(this));
+            }
+            else if (AppRes.Platform == PlatformType.iOS)
+            {
+                ChangePresentation(new LogoutHint(typeof(LoginViewModel)));
+            }
+        }
+    }
+}

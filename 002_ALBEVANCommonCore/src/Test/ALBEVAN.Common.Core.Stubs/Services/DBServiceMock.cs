@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using LightMock;
+using ALBEVAN.Common.Core.Entity.DB;
+using ALBEVAN.Common.Core.Services.Interfaces;
+
+namespace ALBEVAN.Common.Core.Stubs
+{
+    public class DBServiceMock : IDBService
+    {
+        private readonly IInvocationContext<IDBService> _context;
+
+        public DBServiceMock(IInvocationContext<IDBService> context)
+        {
+            _context = context;
+        }
+
+        public List<T> Delete<T>(Func<T, bool> query) where T : class, new()
+        {
+            var result = _context.Invoke(x => x.Delete(query));
+            return result;
+        }
+
+        public List<T> Get<T>() where T : class, new()
+        {
+            var result = _context.Invoke(x => x.Get<T>());
+            return result;
+        }
+
+        public string GetGetDBVersion()
+        {
+            var result = _context.Invoke(x => x.GetGetDBVersion());
+            return result;
+        }
+
+        public void ReinitDatabase()
+        {
+            _context.Invoke(x => x.ReinitDatabase());
+        }
+
+        public void AddClubs(List<DBClub> clubs)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<DBClub> GetAllClubs()
+        {
+            throw new NotImplementedException();
+        }
+
+        public DBSetting GetSetting(string settingName)
+        {
+            var result = _context.Invoke(x => x.GetSetting(settingName));
+            return result;
+        }
+
+        public void SaveOrUpdateSetting(DBSetting currentSetting)
+        {
+            _context.Invoke(x => x.SaveOrUpdateSetting(currentSetting));
+        }
+
+        public List<DBSavedSearch> GetSearches(int memberId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DBSavedSearch GetSearch(int memberId, int searchId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DBSavedSearch GetSearch(int memberId, string name)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DBClub GetClub(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<DBClub> GetClubs(List<int> clubsId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DBClass GetClass(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DBInstructor GetInstructor(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<DBClass> GetInstructorInfo(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void LoginUser(DBMember member)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DBClassTimes GetTimePeriod(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void AddOrUpdateClasses(List<DBClass> dbClasses, DateTime startDate, DateTime endDate)
+        {
+            throw new NotImplementedException();
+        }
+
+        public System.Threading.Tasks.Task<Models.CachedClassesResult> GetCachedClasses(List<int> clubIds,
+            DateTime startDate, DateTime endDate)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void AddOrUpdateSearch(DBSavedSearch search)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void DeleteExpiredUpdates(List<int> updatedClubIds)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DBMedia GetClassMedia(int interestId, string upcCode)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void CreateClassMedia(List<DBMedia> mediaList)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void AddOrUpdateClassTypes(List<DBClassType> classTypes)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetClassesStale()
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<DBClass> GetCachedClassesForCurrentDay(List<int> clubIds, DateTime weekDay, DayOfWeek day, out List<int> expiredClubs)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int GetCachedClassesCount(List<int> clubIds, List<int> instructorsIds, List<int> classTypesIds, List<int> timePeriodsIds, DateTime weekDay,
+                                         out List<int> expiredClubs)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DBClass GetCachedClass(int classId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<DBClass> UpdateClassesInCache(Entity.Net.ClassResult dbClasses, DateTime starDate, DateTime endDate)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}
