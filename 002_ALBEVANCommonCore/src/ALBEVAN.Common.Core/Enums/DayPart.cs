@@ -1,4 +1,4 @@
-using ALBEVAN.Common.Core.Resources.AppRes;
+using static ALBEVAN.Common.Core.Resources.AppRes;
 using System;
 
 namespace ALBEVAN.Common.Core.Enums

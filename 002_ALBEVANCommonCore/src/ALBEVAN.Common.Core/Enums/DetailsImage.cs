@@ -15,7 +15,9 @@ namespace ALBEVAN.Common.Core.Enums
         Exit,
         AddToCalendar,
         SocialShare,
-        Exception
+        Exception,
+        Map = MapButton,
+        UnhandledException = Exception
     }
 
     public  static class DetailsImageExtension

@@ -3,6 +3,10 @@ namespace ALBEVAN.Common.Core.Resources
 	public enum ApplicationType
 	{
 		GroupFitness,
-		Yoga
+		Yoga,
+		LandingApp,
+		IntouchRewards,
+		GF = GroupFitness,
+		ALBEVANGroupFitness = GroupFitness
 	}
 }

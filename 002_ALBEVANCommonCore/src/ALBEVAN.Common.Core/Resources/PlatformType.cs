@@ -4,6 +4,7 @@ namespace ALBEVAN.Common.Core.Resources
 	{
 		Unknown,
 		iOS,
-		Anroid
+		Anroid,
+		ANDROID = Anroid
 	}
 }

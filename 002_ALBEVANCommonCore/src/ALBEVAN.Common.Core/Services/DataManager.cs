@@ -294,7 +294,7 @@ namespace ALBEVAN.Common.Core.Services
             User user = userWrapper.Result;
             ResponceWrapper<Member> memberWrqpper = await _apisrv.LoginAsync(user.member_id.ToString());
 
-            var localDbUser = GetMember(user.party_id.ToString(), userName);
+            var localDbUser = GetMember(user.member_id.ToString(), userName);
 
             if (Analytics != null)
             {
@@ -419,7 +419,7 @@ namespace ALBEVAN.Common.Core.Services
           {
             case NetworkStatus.Success:
               if (string.IsNullOrWhiteSpace(loginResult.Result.MemberNumber)
-                  || string.IsNullOrWhiteSpace(loginResult.Result.MemberNumber)
+                  || string.IsNullOrWhiteSpace(loginResult.Result.ClubID)
                   || loginResult.Result.MemberNumber == "0")
               {
                 result.State = LoginErrorState.NotExistsSavedUser;
@@ -850,7 +850,7 @@ namespace ALBEVAN.Common.Core.Services
         /// </summary>
         /// <param name="clubIds">The club ids.</param>
         /// <returns>Task{ResponceWrapper{List{DBClub}}}.</returns>
-        public async Task<ResponceWrapper<List<DBClub>>> GetAllClubsAsync(List<int> clubIds)
+        public async Task<ResponceWrapper<List<DBClub>>> GetAllClubsAsync(List<int> clubIds = null)
         {
           ResponceWrapper<List<DBClub>> result = null;
           bool update = this.ShouldUpdateClubs();

@@ -29,9 +29,9 @@ namespace ALBEVAN.Common.Core.ViewModels
 
         public ScheduleResultsViewModel()
         {
-            ALBEVAN.Common.Core.Utilities.StopWatch.Start("ScheduleResultsViewModel");
+            ALBEVAN.Common.Core.StopWatch.Start("ScheduleResultsViewModel");
             PopulateData();
-            ALBEVAN.Common.Core.Utilities.StopWatch.Stop("ScheduleResultsViewModel");
+            ALBEVAN.Common.Core.StopWatch.Stop("ScheduleResultsViewModel");
         }
 
         public string FilterName

@@ -131,6 +131,8 @@ namespace ALBEVAN.Common.Core.Services
                     _connection.BeginTransaction();
                     _connection.CreateTable<DBVersion>();
                     DBVersion dbVersion = new DBVersion() { Version = "1" };
+                    if (!_connection.Table<DBVersion>().AsEnumerable().Any())
+                        _connection.Insert(dbVersion);
                     _connection.CreateTable<DBClub>();
                     _connection.CreateTable<DBMember>();
                     _connection.CreateTable<DBClassTimes>();
@@ -626,6 +628,13 @@ namespace ALBEVAN.Common.Core.Services
 
         public void SetClassesStale()
         {
+            SimpleMemoryCache.ResetCachedClasses();
+            var clubs = GetAllClubs();
+            clubs.ForEach(x => x.LastUpdate = DateTime.MinValue);
+            ExecWithRetries(_connection =>
+                {
+                    _connection.InsertOrReplaceAll(clubs);
+                });
         }
 
         private List<DBClass> GetAllDbCachedClasses(List<int> clubIds, DateTime startDate, DateTime endDate, out List<int> missingOrStaleClubIds)

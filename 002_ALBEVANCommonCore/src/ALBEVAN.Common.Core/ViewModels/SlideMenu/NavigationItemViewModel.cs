@@ -5,13 +5,15 @@ namespace ALBEVAN.Common.Core.ViewModels.SlideMenu
 {
     public class NavigationItemViewModel : BaseNavigationItemViewModel
     {
-        public NavigationItemViewModel(string displayName, ICommand command, string imageName = null, bool isEnableTopBorder = true, bool isEnableBottomBorder = true)
+        public NavigationItemViewModel(string displayName, ICommand command, string imageName = null, bool isEnableTopBorder = true, bool isEnableBottomBorder = true, bool setAsCehck = false, bool showBookmark = false)
         {
             DisplayName = displayName;
             Command = command;
             ImageName = imageName;
             IsEnableTopBorder = isEnableTopBorder;
             IsEnableBottomBorder = isEnableBottomBorder;
+            SetAsCehck = setAsCehck;
+            ShowBookmark = showBookmark;
         }
 
         public string DisplayName { get; set; }
@@ -26,6 +28,10 @@ namespace ALBEVAN.Common.Core.ViewModels.SlideMenu
         public bool IsEnableTopBorder { get; set; }
 
         public bool IsEnableBottomBorder { get; set; }
+
+        public bool SetAsCehck { get; set; }
+
+        public bool ShowBookmark { get; set; }
 
         public int Id { get; set; }
 

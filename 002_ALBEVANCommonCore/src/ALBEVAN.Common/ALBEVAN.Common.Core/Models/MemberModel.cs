@@ -34,7 +34,7 @@ namespace ALBEVAN.Common.Core.Models
                                          MembershipId = dbMember.MembershipId,
                                          MemberFirstName = dbMember.MemberFirstName,
                                          MemberClubId = dbMember.MemberClubId,
-                                         MyLTBucksBalance = dbMember.MyLTBucksBalance,
+                                         MyLTBucksBalance = dbMember.MyCysaZoBalance,
                                          NumberOfVisits = dbMember.NumberOfVisits,
                                          IsHideWelcomeOverlay = dbMember.IsHideWelcomeOverlay,
                                          WelcomeOverlayState = dbMember.WelcomeOverlayState

@@ -183,6 +183,11 @@ namespace ALBEVAN.Common.Core.ViewModels
 			get { return GetItems(2); }
 		}
 
+		public bool NoInternet
+		{
+			get { return InternetStatus != NetworkStatus.Success; }
+		}
+
 
 		[JsonIgnore]
 		public ICommand ViewHomeCommand

@@ -27,6 +27,46 @@ namespace ALBEVAN.Common.Core.Stubs
             return result;
         }
 
+        public void Add<T>(T data)
+        {
+            _context.Invoke(x => x.Add(data));
+        }
+
+        public void Update<T>(T data)
+        {
+            _context.Invoke(x => x.Update(data));
+        }
+
+        public void Delete<T>(T data)
+        {
+            _context.Invoke(x => x.Delete(data));
+        }
+
+        public List<T> GetAllWithChildren<T>(System.Linq.Expressions.Expression<Func<T, bool>> query, bool recursive = false) where T : class, new()
+        {
+            throw new NotImplementedException();
+        }
+
+        public SQLite.Net.SQLiteConnectionWithLock GetConnection()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void ExecWithRetries(Action<SQLite.Net.SQLiteConnectionWithLock> action, int retryCount = 3)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<T> GetWithRetries<T>(Func<SQLite.Net.SQLiteConnectionWithLock, List<T>> action, int retryCount = 3)
+        {
+            throw new NotImplementedException();
+        }
+
+        public T GetWithRetries<T>(Func<SQLite.Net.SQLiteConnectionWithLock, T> action, int retryCount = 3)
+        {
+            throw new NotImplementedException();
+        }
+
         public string GetGetDBVersion()
         {
             var result = _context.Invoke(x => x.GetGetDBVersion());

@@ -160,5 +160,7 @@ namespace ALBEVAN.Common.Core.Services.Interfaces
         DBMedia GetClassMedia(int interestId, string upcCode);
 
         void CreateClassMedia(List<DBMedia> mediaList);
+
+        void SetClassesStale();
     }
 }

@@ -167,7 +167,7 @@ namespace ALBEVAN.Common.Core.ViewModels
                 {
                     state = await _dataManager.LoginAsync(UserName, Password);
 
-                    if (state.State == AuthenticationStatus.Success)
+                    if (state.State == LoginErrorState.Success)
                     {
                         _dataManager.TrackState(AnalyticsCategory.Login.Display(), string.Empty, string.Format("User {0} logged in",UserName));
 

@@ -169,7 +169,7 @@ namespace ALBEVAN.Common.Core.ViewModels
             {
                 _selectResultCommand = _selectResultCommand ?? new CMvxCommand(() =>
                 {
-                    if (InternetStatus == Utilities.NetworkStatus.Success)
+                    if (InternetStatus == NetworkStatus.Success)
                     {
                         Push<ClassDetailsViewModel>(ClassId);
                     }
@@ -188,7 +188,7 @@ namespace ALBEVAN.Common.Core.ViewModels
             {
                 _editSearchCommand = _editSearchCommand ?? new CMvxCommand(() =>
                 {
-                    if (InternetStatus == Utilities.NetworkStatus.Success)
+                    if (InternetStatus == NetworkStatus.Success)
                     {
                         Replace<ViewModels.CustomFilter.CustomFilterViewModel>();
                     }

@@ -34,7 +34,7 @@ namespace ALBEVAN.Common.Core.ViewModels.Dialogs
         protected bool IsTypeContainsInterface<T, I>()
         {
             var typeInfo = typeof(T).GetTypeInfo();
-            return typeInfo.GetRuntimeInterfaceMap(typeof(I)).TargetMethods.Any();
+            return typeof(I).GetTypeInfo().IsAssignableFrom(typeInfo);
         }
 
         public void Pop()

@@ -1,0 +1,9 @@
+namespace ALBEVAN.Common.Core.ViewModels
+{
+    /// <summary>
+    /// Marks view models shown as dialogs.
+    /// </summary>
+    public interface IDialogNavigation
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace ALBEVAN.Common.Core.Entity.Net
+{
+    public class Stats
+    {
+        public Stats() { }
+    }
+}

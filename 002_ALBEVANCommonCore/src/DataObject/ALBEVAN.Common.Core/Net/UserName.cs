@@ -1,0 +1,7 @@
+namespace ALBEVAN.Common.Core.Entity.Net
+{
+    public class UserName
+    {
+        public UserName() { }
+    }
+}
