@@ -6,7 +6,7 @@ namespace Evsanix.Interfaces
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.bridetor.torsanex.interfaces']/interface[@name='TorsaNex']"
 	[Register ("com/bridetor/torsanex/interfaces/TorsaNex", "", "Evsanix.Interfaces.ITorsaNexInvoker")]
-	internal partial interface ITorsaNex : IJavaObject
+	public partial interface ITorsaNex : IJavaObject
 	{
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bridetor.torsanex.interfaces']/interface[@name='TorsaNex']/method[@name='getCameraFacingDirection' and count(parameter)=0]"
 		[Register ("getCameraFacingDirection", "()I", "GetGetCameraFacingDirectionHandler:Evsanix.Interfaces.ITorsaNexInvoker, TorsaNex")]
@@ -224,7 +224,7 @@ namespace Evsanix.Interfaces
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bridetor.torsanex.interfaces']/interface[@name='TorsaNex']/method[@name='startScanning' and count(parameter)=1 and parameter[1][@type='com.bridetor.torsanex.TorsaNexScanSettings']]"
 		[Register ("startScanning", "(Lcom/bridetor/torsanex/TorsaNexScanSettings;)V", "GetStartScanning_Lcom_bridetor_torsanex_TorsaNexScanSettings_Handler:Evsanix.Interfaces.ITorsaNexInvoker, TorsaNex")]
-		void StartScanning (global::Evsanix.Interfaces.TorsaNexScanSettings p0);
+		void StartScanning (global::Evsanix.TorsaNexScanSettings p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.bridetor.torsanex.interfaces']/interface[@name='TorsaNex']/method[@name='stopScanning' and count(parameter)=0]"
 		[Register ("stopScanning", "()V", "GetStopScanningHandler:Evsanix.Interfaces.ITorsaNexInvoker, TorsaNex")]
@@ -1330,7 +1330,7 @@ namespace Evsanix.Interfaces
 		static void n_StartScanning_Lcom_bridetor_torsanex_TorsaNexScanSettings_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Evsanix.Interfaces.ITorsaNex __this = global::Java.Lang.Object.GetObject<global::Evsanix.Interfaces.ITorsaNex> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Evsanix.Interfaces.TorsaNexScanSettings p0 = global::Java.Lang.Object.GetObject<global::Evsanix.Interfaces.TorsaNexScanSettings> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Evsanix.TorsaNexScanSettings p0 = global::Java.Lang.Object.GetObject<global::Evsanix.TorsaNexScanSettings> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.StartScanning (p0);
 		}
 #pragma warning restore 0169

@@ -1,0 +1,100 @@
+// Stand-in for Mono.Android (Android.Animation.Animator, ValueAnimator, ITimeInterpolator): an animation
+// that, once started, runs promptly to its end value on the UI thread, raising Update and AnimationEnd.
+using System;
+using Android.Runtime;
+
+namespace Android.Animation
+{
+    public interface ITimeInterpolator : IJavaObject
+    {
+        float GetInterpolation(float input);
+    }
+
+    public abstract class Animator : Java.Lang.Object
+    {
+        public event EventHandler AnimationStart;
+
+        public event EventHandler AnimationEnd;
+
+        public virtual void Start()
+        {
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(Run);
+        }
+
+        protected abstract void RunToEnd();
+
+        private void Run()
+        {
+            if (AnimationStart != null)
+            {
+                AnimationStart(this, EventArgs.Empty);
+            }
+            RunToEnd();
+            if (AnimationEnd != null)
+            {
+                AnimationEnd(this, EventArgs.Empty);
+            }
+        }
+    }
+
+    public class ValueAnimator : Animator
+    {
+        private int[] _intValues;
+        private float[] _floatValues;
+        private ITimeInterpolator _interpolator;
+
+        public event EventHandler<AnimatorUpdateEventArgs> Update;
+
+        public long Duration { get; private set; }
+
+        /// <summary>The current value: a boxed int for OfInt, a boxed float for OfFloat.</summary>
+        public object AnimatedValue { get; private set; }
+
+        public static ValueAnimator OfInt(params int[] values)
+        {
+            return new ValueAnimator { _intValues = values, AnimatedValue = values[0] };
+        }
+
+        public static ValueAnimator OfFloat(params float[] values)
+        {
+            return new ValueAnimator { _floatValues = values, AnimatedValue = values[0] };
+        }
+
+        public ValueAnimator SetDuration(long duration)
+        {
+            Duration = duration;
+            return this;
+        }
+
+        public void SetInterpolator(ITimeInterpolator value)
+        {
+            _interpolator = value;
+        }
+
+        protected override void RunToEnd()
+        {
+            if (_intValues != null)
+            {
+                AnimatedValue = _intValues[_intValues.Length - 1];
+            }
+            else
+            {
+                AnimatedValue = _floatValues[_floatValues.Length - 1];
+            }
+            if (Update != null)
+            {
+                Update(this, new AnimatorUpdateEventArgs(this));
+            }
+        }
+
+        public class AnimatorUpdateEventArgs : EventArgs
+        {
+            public AnimatorUpdateEventArgs(ValueAnimator animation)
+            {
+                Animation = animation;
+            }
+
+            public ValueAnimator Animation { get; private set; }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+// Stand-in for Mono.Android (Android.Net.Uri): a parsed URI string with its scheme.
+namespace Android.Net
+{
+    public abstract class Uri : Java.Lang.Object
+    {
+        public static Uri Parse(string uriString)
+        {
+            return new StringUri(uriString);
+        }
+
+        public abstract string Scheme { get; }
+
+        public abstract string SchemeSpecificPart { get; }
+
+        private sealed class StringUri : Uri
+        {
+            private readonly string _value;
+
+            public StringUri(string value)
+            {
+                _value = value;
+            }
+
+            public override string Scheme
+            {
+                get
+                {
+                    var colon = _value.IndexOf(':');
+                    return colon > 0 ? _value.Substring(0, colon) : null;
+                }
+            }
+
+            public override string SchemeSpecificPart
+            {
+                get
+                {
+                    var colon = _value.IndexOf(':');
+                    return colon > 0 ? _value.Substring(colon + 1) : _value;
+                }
+            }
+
+            public override string ToString()
+            {
+                return _value;
+            }
+        }
+    }
+}

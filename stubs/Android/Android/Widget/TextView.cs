@@ -1,0 +1,130 @@
+// Stand-in for Mono.Android (Android.Widget.TextView): a view that keeps its text, hint, colour, size,
+// font and flags; setting the text raises BeforeTextChanged/TextChanged/AfterTextChanged as typing does.
+using System;
+using Android.Content;
+using Android.Content.Res;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.Runtime;
+using Android.Text;
+using Android.Text.Method;
+using Android.Util;
+using Android.Views;
+
+namespace Android.Widget
+{
+    public class TextView : View
+    {
+        private string _text = string.Empty;
+        private Java.Lang.Object _textFormatted;
+
+        public TextView(Context context)
+            : base(context)
+        {
+        }
+
+        public TextView(Context context, IAttributeSet attrs)
+            : this(context, attrs, 0)
+        {
+        }
+
+        public TextView(Context context, IAttributeSet attrs, int defStyle)
+            : base(context, attrs, defStyle)
+        {
+            if (attrs != null)
+            {
+                _text = XmlAttributeSet.ResolveText(context, attrs.GetAttributeValue(XmlAttributeSet.AndroidNamespace, "text")) ?? string.Empty;
+                Hint = XmlAttributeSet.ResolveText(context, attrs.GetAttributeValue(XmlAttributeSet.AndroidNamespace, "hint"));
+            }
+        }
+
+        protected TextView(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
+
+        public event EventHandler<TextChangedEventArgs> TextChanged;
+
+        public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
+
+        public virtual string Text
+        {
+            get { return _text; }
+            set { SetText(value, null); }
+        }
+
+        /// <summary>The styled text (e.g. a SpannableString) last set, or the plain text.</summary>
+        public Java.Lang.Object TextFormatted
+        {
+            get { return _textFormatted ?? new Java.Lang.String(_text); }
+            set { SetText(value == null ? null : value.ToString(), value); }
+        }
+
+        public string Hint { get; set; }
+
+        public PaintFlags PaintFlags { get; set; }
+
+        public Typeface Typeface { get; set; }
+
+        public IMovementMethod MovementMethod { get; set; }
+
+        public float TextSize { get; private set; }
+
+        public ComplexUnitType TextSizeUnit { get; private set; }
+
+        public int CurrentTextColor { get; private set; }
+
+        public ColorStateList TextColors { get; private set; }
+
+        public Drawable[] CompoundDrawables { get; private set; }
+
+        public void SetTypeface(Typeface typeface)
+        {
+            Typeface = typeface;
+        }
+
+        public void SetTextColor(Color color)
+        {
+            CurrentTextColor = color;
+            TextColors = null;
+        }
+
+        public void SetTextColor(ColorStateList colors)
+        {
+            TextColors = colors;
+        }
+
+        public void SetTextSize(ComplexUnitType unit, float size)
+        {
+            TextSizeUnit = unit;
+            TextSize = size;
+        }
+
+        public void SetCompoundDrawablesWithIntrinsicBounds(Drawable left, Drawable top, Drawable right, Drawable bottom)
+        {
+            CompoundDrawables = new[] { left, top, right, bottom };
+        }
+
+        private void SetText(string text, Java.Lang.Object formatted)
+        {
+            text = text ?? string.Empty;
+            var old = _text;
+            if (BeforeTextChanged != null)
+            {
+                BeforeTextChanged(this, new TextChangedEventArgs(old, 0, old.Length, text.Length));
+            }
+            _text = text;
+            _textFormatted = formatted;
+            if (TextChanged != null)
+            {
+                TextChanged(this, new TextChangedEventArgs(text, 0, old.Length, text.Length));
+            }
+            if (AfterTextChanged != null)
+            {
+                AfterTextChanged(this, new AfterTextChangedEventArgs(new SpannableStringBuilder(text)));
+            }
+        }
+    }
+}
