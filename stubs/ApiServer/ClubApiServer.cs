@@ -11,6 +11,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 
@@ -27,6 +28,7 @@ namespace ApiServer
         private readonly ClubData _data;
         private readonly ConcurrentDictionary<string, MemberRecord> _sessions = new ConcurrentDictionary<string, MemberRecord>();
         private HttpListener _listener;
+        private int _requestsInFlight;
 
         #endregion
 
@@ -39,6 +41,12 @@ namespace ApiServer
         public string BaseUrl { get; private set; }
 
         public int Port { get; private set; }
+
+        /// <summary>How many requests are being answered now (the device waits for none before it shows the screen).</summary>
+        public int RequestsInFlight
+        {
+            get { return Volatile.Read(ref _requestsInFlight); }
+        }
 
         /// <summary>Starts listening on the port given, or on a free one when 0.</summary>
         public void Start(int port = 0)
@@ -89,7 +97,18 @@ namespace ApiServer
                     return;
                 }
 
-                _ = Task.Run(() => Serve(context));
+                Interlocked.Increment(ref _requestsInFlight);
+                _ = Task.Run(() =>
+                {
+                    try
+                    {
+                        Serve(context);
+                    }
+                    finally
+                    {
+                        Interlocked.Decrement(ref _requestsInFlight);
+                    }
+                });
             }
         }
 

@@ -26,6 +26,7 @@ using ALBEVAN.Common.Droid.UI.Controls;
 using PlayServicesLocation.Droid;
 using SQLite.Net.Interop;
 using SQLite.Net.Platform.XamarinAndroid;
+using ALBEVAN.Yoga.Resources;
 
 namespace ALBEVAN.GroupFitness.Droid
 {
@@ -43,6 +44,8 @@ namespace ALBEVAN.GroupFitness.Droid
 
         protected override IMvxApplication CreateApp()
         {
+            YogaResources.Initialize();
+            AppSettings.SetYogaSettings();
             Mvx.RegisterType<ISQLitePlatform, SQLitePlatformAndroid>();
             Mvx.RegisterSingleton<IAnalyticsService>(new AnalyticsService());
             Mvx.RegisterType<IRunSettingsHelper, RunSettingsHelper>();

@@ -60,6 +60,16 @@ namespace ALBEVAN.Common.Droid.Views
 			context.StartActivity(intent);
 		}
 
+		protected override void OnCreate(Bundle bundle)
+		{
+			base.OnCreate(bundle);
+			SetContentView(LayoutId);
+			if (bundle == null)
+			{
+				ExecuteLogic(GetCommand(Intent), GetViewModelType(Intent), GetParams(Intent));
+			}
+		}
+
 		public override void OnBackPressed()
 		{
 			if(this.SupportFragmentManager.BackStackEntryCount == 1)

@@ -50,6 +50,23 @@ namespace ALBEVAN.Common.Droid.Views {
             SlideMenuViewModel.RemoveSearch(deletedData);
         }
 
+        protected override void OnCreate(Android.OS.Bundle bundle) {
+            base.OnCreate(bundle);
+
+            _dataManager = Mvx.Resolve<DataManager>();
+            _dataManager.ScheduleSaved += ScheduleSaved;
+            _dataManager.ScheduleDeleted += ScheduleDeleted;
+
+            Drawer = FindViewById<DrawerLayout>(Resource.Id.drawer_layout);
+            var drawerList = FindViewById<Cirrious.MvvmCross.Binding.Droid.Views.MvxListView>(Resource.Id.left_drawer);
+            drawerList.Adapter = new Adapters.NavigationAdapter(this, (Cirrious.MvvmCross.Binding.Droid.BindingContext.IMvxAndroidBindingContext)BindingContext);
+        }
+
+        protected override void OnNewIntent(Intent intent) {
+            Drawer.CloseDrawers();
+            base.OnNewIntent(intent);
+        }
+
         protected override void OnDestroy() {
             _dataManager.ScheduleSaved -= ScheduleSaved;
 

@@ -47,8 +47,8 @@ namespace ALBEVAN.Common.Droid.Views
 			NoLocationsDialogViewModel.IsLocationsEnabled = locationManager.IsProviderEnabled (LocationManager.NetworkProvider);
 
 			base.OnResume ();
-			ViewModel.CheckConnection ();
-			ViewModel.TrackScreenView (GetType ().Name);
+			((BaseViewModel)ViewModel).CheckConnection ();
+			((BaseViewModel)ViewModel).TrackScreenView (GetType ().Name);
 			Config.CollectLifecycleData ();
 		}
     }

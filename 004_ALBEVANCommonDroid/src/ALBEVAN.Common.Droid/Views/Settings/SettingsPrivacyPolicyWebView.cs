@@ -7,6 +7,7 @@ using Com.Adobe.Mobile;
 using ALBEVAN.Common.Core.ViewModels.Settings;
 using ALBEVAN.Common.Droid.Helpers;
 using ALBEVAN.Common.Droid.UI;
+using ALBEVAN.Common.Droid.Views;
 
 namespace ALBEVAN.Common.Droid
 {

@@ -15,7 +15,7 @@ using Android.Widget;
 using ALBEVAN.Common.Core;
 using ALBEVAN.Common.Core.Enums;
 using ALBEVAN.Common.Core.Models;
-using ALBEVAN.Common.Core.Resources.AppRes;
+using static ALBEVAN.Common.Core.Resources.AppRes;
 using ALBEVAN.Common.Core.Services;
 using ALBEVAN.Common.Core.Services.Interfaces;
 using ALBEVAN.Common.Core.Utilities;

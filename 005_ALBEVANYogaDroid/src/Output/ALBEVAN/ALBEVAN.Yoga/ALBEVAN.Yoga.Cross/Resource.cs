@@ -586,7 +586,7 @@ namespace ALBEVAN.Yoga.Droid
 			}
 		}
 		
-		public class Id
+		public partial class Id
 		{
 			
 			// aapt resource value: 0x7f0c00b5
