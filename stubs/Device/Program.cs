@@ -111,8 +111,9 @@ namespace Device
                 case "screen":
                     break;
                 case "tap":
-                    Need(parts, 2, "tap ID");
-                    AndroidHost.RunOnUiThreadAndWait(() => screen.Find(parts[1]).PerformClick());
+                    Need(parts, 2, "tap ID [N]");
+                    var index = parts.Length > 2 ? int.Parse(parts[2], CultureInfo.InvariantCulture) : 0;
+                    AndroidHost.RunOnUiThreadAndWait(() => screen.Find(parts[1], index).PerformClick());
                     break;
                 case "type":
                     Need(parts, 2, "type ID TEXT");
@@ -174,7 +175,7 @@ namespace Device
                     Thread.Sleep(int.Parse(parts[1], CultureInfo.InvariantCulture));
                     break;
                 default:
-                    throw new InvalidOperationException("unknown command; commands: screen, tap ID, type ID TEXT, item ID N, back, scan CODE, location LAT LONG, wait MS, quit");
+                    throw new InvalidOperationException("unknown command; commands: screen, tap ID [N], type ID TEXT, item ID N, back, scan CODE, location LAT LONG, wait MS, quit");
             }
         }
 

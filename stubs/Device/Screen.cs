@@ -40,17 +40,15 @@ namespace Device
         }
 
         /// <summary>The shown view with that id name: in an open dialog first, then the activity, then its action bar.</summary>
-        public View Find(string idName)
+        /// <summary>The visible view with that id name; where several share it (rows of a list), the one at index (from 0) in layout order.</summary>
+        public View Find(string idName, int index = 0)
         {
-            foreach (var root in Roots())
+            var found = Roots().SelectMany(root => FindAll(root, idName.TrimStart('#'))).Skip(index).FirstOrDefault();
+            if (found == null)
             {
-                var found = Find(root, idName.TrimStart('#'));
-                if (found != null)
-                {
-                    return found;
-                }
+                throw new InvalidOperationException("no view #" + idName.TrimStart('#') + (index > 0 ? " " + index : string.Empty) + " on screen");
             }
-            throw new InvalidOperationException("no view #" + idName.TrimStart('#') + " on screen");
+            return found;
         }
 
         #region Rendering
@@ -278,25 +276,23 @@ namespace Device
             }
         }
 
-        private static View Find(View view, string idName)
+        private static IEnumerable<View> FindAll(View view, string idName)
         {
             if (view == null || view.Visibility != ViewStates.Visible)
             {
-                return null;
+                yield break;
             }
             if (IdName(view) == idName)
             {
-                return view;
+                yield return view;
             }
             foreach (var child in Children(view))
             {
-                var found = Find(child, idName);
-                if (found != null)
+                foreach (var found in FindAll(child, idName))
                 {
-                    return found;
+                    yield return found;
                 }
             }
-            return null;
         }
 
         private static string IdName(View view)
