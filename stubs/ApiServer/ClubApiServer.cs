@@ -1,5 +1,5 @@
 // Stands in for the clubs' web API (not served here): an HTTP server on 127.0.0.1 that answers every URL the app's
-// ApiService builds (login, member lookup, user, user info, clubs, reservation and product searches, interests) and
+// ApiService builds (login, member lookup, user, user info, clubs, reservation and product searches, interests, the media feed) and
 // the feedback form page, each answer computed from the data file (ClubData) beside it.
 using System;
 using System.Collections.Concurrent;
@@ -13,6 +13,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Xml.Linq;
 using Newtonsoft.Json;
 
 namespace ApiServer
@@ -178,6 +179,9 @@ namespace ApiServer
 
                     status = 400;
                     return Json(new { status = 400, message = "Unknown search type " + query["type"] });
+                case "/content/dam/web/mobile/groupfitnessvideos.xml":
+                    contentType = "text/xml; charset=utf-8";
+                    return MediaFeed();
                 case "/forms/mobile_app_feedback":
                     contentType = "text/html; charset=utf-8";
                     return FeedbackForm(query);
@@ -185,6 +189,18 @@ namespace ApiServer
                     status = 404;
                     return Json(new { status = 404, message = "Not found: " + request.Url.AbsolutePath });
             }
+        }
+
+        /// <summary>The media feed: one video element per class video (upc and interest id, name, still image, video).</summary>
+        private string MediaFeed()
+        {
+            var feed = new XElement("videos", _data.media.Select(m => new XElement("video",
+                new XAttribute("upc", m.upccode),
+                new XAttribute("interestid", m.interest_id),
+                new XElement("name", m.name),
+                new XElement("imageurl", m.image_url),
+                new XElement("videourl", m.video_url))));
+            return feed.ToString();
         }
 
         private string SessionAnswer(string ssoid, Func<MemberRecord, object> answer, ref int status)

@@ -1,5 +1,5 @@
 // Stands in for the clubs' back end behind their web API (not served here): the data the API answers from,
-// read from data.json beside the server (clubs, class types, instructors, products, members, weekly timetable).
+// read from data.json beside the server (clubs, class types, instructors, products, members, weekly timetable, class videos).
 using System.Collections.Generic;
 using System.IO;
 using Newtonsoft.Json;
@@ -19,6 +19,8 @@ namespace ApiServer
         public List<MemberRecord> members { get; set; } = new List<MemberRecord>();
 
         public List<TimetableRecord> timetable { get; set; } = new List<TimetableRecord>();
+
+        public List<MediaRecord> media { get; set; } = new List<MediaRecord>();
 
         public static ClubData Load(string path)
         {
@@ -71,6 +73,16 @@ namespace ApiServer
         public string product_type { get; set; }
         public int format_id { get; set; }
         public int interest_id { get; set; }
+    }
+
+    /// <summary>A class video of the clubs' media feed: the class (upc, interest), its still image and its video.</summary>
+    public class MediaRecord
+    {
+        public string upccode { get; set; }
+        public int interest_id { get; set; }
+        public string name { get; set; }
+        public string image_url { get; set; }
+        public string video_url { get; set; }
     }
 
     public class MemberRecord

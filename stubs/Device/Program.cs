@@ -3,11 +3,12 @@
 // manifest's MAIN/LAUNCHER activity through the Android stand-in, prints the screen once the app is idle, then reads
 // one command a line from standard input and prints the screen after each.
 // Usage: dotnet run --project stubs/Device [-- --api URL]
-// Commands: screen | tap ID | type ID TEXT | item ID N | back | scan CODE | location LAT LONG | wait MS | quit
+// Commands: screen | tap ID | type ID TEXT | item ID N (a list's row or a pager's page) | swipe ID [N] | back | scan CODE | location LAT LONG | location on|off | wait MS | quit
 using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Xml.Linq;
@@ -15,7 +16,9 @@ using Android.App;
 using Android.Content;
 using Android.Locations;
 using Android.Runtime;
+using Android.Views;
 using Android.Widget;
+using Android.Support.V4.View;
 using ALBEVAN.Common.Core;
 using ApiServer;
 
@@ -58,6 +61,10 @@ namespace Device
                 AppSettings.Baseplanurl = api;
                 AppSettings.Baseworkouturl = api;
                 AppSettings.FormStackUrl = api;
+                WebRequest.RegisterPrefix(MediaHost.Prefix, new MediaHost(api));
+
+                // The phone's language and region: English (United States), whatever the terminal's locale.
+                CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
 
                 // The app's documents folder, which a device always has (.NET names it only when it exists).
                 Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments, Environment.SpecialFolderOption.DoNotVerify));
@@ -113,7 +120,15 @@ namespace Device
                 case "tap":
                     Need(parts, 2, "tap ID [N]");
                     var index = parts.Length > 2 ? int.Parse(parts[2], CultureInfo.InvariantCulture) : 0;
-                    AndroidHost.RunOnUiThreadAndWait(() => screen.Find(parts[1], index).PerformClick());
+                    AndroidHost.RunOnUiThreadAndWait(() =>
+                    {
+                        // As a touch does: a view that takes no clicks leaves the tap to the nearest parent that does (lists take rows by item).
+                        var tapped = screen.Find(parts[1], index);
+                        while (!tapped.PerformClick() && !tapped.HasOnClickListeners && !tapped.Clickable && tapped.Parent is View && !(tapped.Parent is AdapterView))
+                        {
+                            tapped = (View)tapped.Parent;
+                        }
+                    });
                     break;
                 case "type":
                     Need(parts, 2, "type ID TEXT");
@@ -140,6 +155,17 @@ namespace Device
                     var position = int.Parse(parts[2], CultureInfo.InvariantCulture);
                     AndroidHost.RunOnUiThreadAndWait(() =>
                     {
+                        // A pager's pages are its rows: a swipe brings page N into view.
+                        var pager = screen.Find(parts[1]) as ViewPager;
+                        if (pager != null)
+                        {
+                            if (pager.Adapter == null || position < 0 || position >= pager.Adapter.Count)
+                            {
+                                throw new InvalidOperationException("#" + parts[1] + " has no page " + position);
+                            }
+                            pager.SetCurrentItem(position, true);
+                            return;
+                        }
                         var list = screen.Find(parts[1]) as AdapterView;
                         if (list == null)
                         {
@@ -156,6 +182,24 @@ namespace Device
                         }
                     });
                     break;
+                case "swipe":
+                    Need(parts, 2, "swipe ID [N]");
+                    var swiped = parts.Length > 2 ? int.Parse(parts[2], CultureInfo.InvariantCulture) : 0;
+                    AndroidHost.RunOnUiThreadAndWait(() =>
+                    {
+                        // A swipe to the left on a view: the pager holding it shows its next page.
+                        var view = screen.Find(parts[1], swiped).Parent;
+                        while (view != null && !(view is ViewPager))
+                        {
+                            view = ((Android.Views.View)view).Parent;
+                        }
+                        if (view == null)
+                        {
+                            throw new InvalidOperationException("#" + parts[1] + " is not in a pager");
+                        }
+                        ((ViewPager)view).SetCurrentItem(((ViewPager)view).CurrentItem + 1, true);
+                    });
+                    break;
                 case "back":
                     AndroidHost.PressBack();
                     break;
@@ -167,6 +211,11 @@ namespace Device
                     }
                     break;
                 case "location":
+                    if (parts.Length == 2 && (parts[1] == "on" || parts[1] == "off"))
+                    {
+                        SetLocationEnabled(parts[1] == "on");
+                        break;
+                    }
                     Need(parts, 3, "location LAT LONG");
                     SetLocation(double.Parse(parts[1], CultureInfo.InvariantCulture), double.Parse(parts[2], CultureInfo.InvariantCulture));
                     break;
@@ -175,7 +224,7 @@ namespace Device
                     Thread.Sleep(int.Parse(parts[1], CultureInfo.InvariantCulture));
                     break;
                 default:
-                    throw new InvalidOperationException("unknown command; commands: screen, tap ID [N], type ID TEXT, item ID N, back, scan CODE, location LAT LONG, wait MS, quit");
+                    throw new InvalidOperationException("unknown command; commands: screen, tap ID [N], type ID TEXT, item ID N, swipe ID [N], back, scan CODE, location LAT LONG, location on|off, wait MS, quit");
             }
         }
 
@@ -184,6 +233,16 @@ namespace Device
             if (parts.Length < count)
             {
                 throw new InvalidOperationException("usage: " + usage);
+            }
+        }
+
+        /// <summary>The device's location setting: its GPS and network providers switched on or off.</summary>
+        private static void SetLocationEnabled(bool enabled)
+        {
+            var manager = (LocationManager)Application.Context.GetSystemService(Context.LocationService);
+            foreach (var provider in new[] { LocationManager.GpsProvider, LocationManager.NetworkProvider })
+            {
+                manager.SetTestProviderEnabled(provider, enabled);
             }
         }
 
@@ -210,7 +269,15 @@ namespace Device
             var deadline = Environment.TickCount64 + IdleMs;
             while (Environment.TickCount64 < deadline)
             {
-                AndroidHost.WaitIdle(IdleMs);
+                if (!AndroidHost.WaitIdle(50))
+                {
+                    // The camera open for a barcode waits for the user: the app is idle once its UI thread and the server are.
+                    if (JavaScanner.Scanning && AndroidHost.WaitUiIdle(0) && (server == null || server.RequestsInFlight == 0))
+                    {
+                        return;
+                    }
+                    continue;
+                }
                 if (server != null && server.RequestsInFlight > 0)
                 {
                     Thread.Sleep(20);

@@ -1,6 +1,7 @@
 // Part of the plain stand-in for an Android device: what its screen shows, as text. The top activity and its
 // fragment or dialog by class name, the action bar's title (or its custom view's texts), then each visible view that
-// has an id, in layout order, with its text or state; lists with their rows' texts indented; then each intent sent
+// has an id, in layout order, with its text or state; lists with their rows' texts indented (a row with a ticked
+// check box marked checked, a row whose content is hidden left out); then each intent sent
 // to another app, each toast and each crash since the last print. Also finds a view on screen by its id name.
 using System;
 using System.Collections.Generic;
@@ -130,7 +131,12 @@ namespace Device
                 for (int i = 0; i < list.ChildCount; i++)
                 {
                     var adapter = list is AbsListView ? ((AbsListView)list).Adapter : null;
+                    if (!Shows(list.GetChildAt(i)))
+                    {
+                        continue;
+                    }
                     text.Append(' ', indent * 2 + 2).Append('[').Append(i).Append("] ").Append(string.Join(" ", Texts(list.GetChildAt(i)).Select(Quote)));
+                    text.Append(Checked(list.GetChildAt(i)) ? " checked" : string.Empty);
                     text.AppendLine(adapter != null && i < adapter.Count && !adapter.IsEnabled(i) ? " (disabled)" : string.Empty);
                 }
                 return;
@@ -236,6 +242,24 @@ namespace Device
                     yield return text;
                 }
             }
+        }
+
+        /// <summary>Whether a row shows anything: a row whose content is all hidden (a filtered-out item) takes no room.</summary>
+        private static bool Shows(View row)
+        {
+            var group = row as ViewGroup;
+            return row != null && row.Visibility == ViewStates.Visible
+                   && (group == null || group.ChildCount == 0 || Children(row).Any(c => c.Visibility == ViewStates.Visible));
+        }
+
+        /// <summary>Whether a row shows a ticked check box (a shown CompoundButton that is checked).</summary>
+        private static bool Checked(View view)
+        {
+            if (view == null || view.Visibility != ViewStates.Visible)
+            {
+                return false;
+            }
+            return (view is CompoundButton && ((CompoundButton)view).Checked) || Children(view).Any(Checked);
         }
 
         private static string Quote(string text)

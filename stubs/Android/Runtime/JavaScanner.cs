@@ -21,6 +21,18 @@ namespace Android.Runtime
         private static readonly object _lock = new object();
         private static readonly List<BarcodePicker> _pickers = new List<BarcodePicker>();
 
+        /// <summary>Whether a picker is scanning (the camera is open for a barcode).</summary>
+        public static bool Scanning
+        {
+            get
+            {
+                lock (_lock)
+                {
+                    return _pickers.Exists(p => p.Scanning);
+                }
+            }
+        }
+
         /// <summary>
         /// The camera reads a barcode: each listener of the overlay of every picker that is scanning gets
         /// didScanBarcode(code, symbology). Call it on the UI thread, where the SDK delivers its callbacks.

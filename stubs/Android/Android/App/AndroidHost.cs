@@ -136,6 +136,12 @@ namespace Android.App
             return Looper.MainLooper.WaitIdle(maxMs);
         }
 
+        /// <summary>Waits until no UI work is running or comes due within maxMs; async void methods that await something do not count.</summary>
+        public static bool WaitUiIdle(int maxMs)
+        {
+            return Looper.MainLooper.WaitIdle(maxMs, false);
+        }
+
         public static bool RunPending(int maxMs)
         {
             return WaitIdle(maxMs);
@@ -288,8 +294,13 @@ namespace Android.App
             {
                 return;
             }
-            if (top != null && !top.IsDestroyed)
+            // A translucent activity (a dialog) leaves the ones below visible: they stay paused, not stopped.
+            if (top != null && !top.IsDestroyed && !IsTranslucent(type))
             {
+                foreach (var below in Activities.Where(a => a != activity && a != top).ToList())
+                {
+                    Stop(below);
+                }
                 if (IsNoHistory(top))
                 {
                     top.MarkFinishing();
@@ -330,6 +341,12 @@ namespace Android.App
             }
             Stop(activity);
             Destroy(activity);
+        }
+
+        private static bool IsTranslucent(Type type)
+        {
+            var attribute = (ActivityAttribute)Attribute.GetCustomAttribute(type, typeof(ActivityAttribute));
+            return attribute != null && attribute.Theme != null && attribute.Theme.Contains("Translucent");
         }
 
         private static bool IsNoHistory(Activity activity)

@@ -98,9 +98,9 @@ namespace Android.OS
 
         /// <summary>
         /// Waits until nothing runs on the UI thread, no queued action comes due before the deadline
-        /// and no async void method started on the UI thread is still running. False on timeout.
+        /// and (when operations is true) no async void method started on the UI thread is still running. False on timeout.
         /// </summary>
-        internal bool WaitIdle(int maxMillis)
+        internal bool WaitIdle(int maxMillis, bool operations = true)
         {
             var deadline = System.Environment.TickCount64 + maxMillis;
             lock (_lock)
@@ -109,7 +109,7 @@ namespace Android.OS
                 {
                     var now = System.Environment.TickCount64;
                     var dueSoon = _queue.Count > 0 && _queue[0].Due <= deadline;
-                    if (!_busy && !dueSoon && _pendingOperations <= 0)
+                    if (!_busy && !dueSoon && (!operations || _pendingOperations <= 0))
                     {
                         return true;
                     }

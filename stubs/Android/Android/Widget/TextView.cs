@@ -1,5 +1,6 @@
 // Stand-in for Mono.Android (Android.Widget.TextView): a view that keeps its text, hint, colour, size,
-// font and flags; setting the text raises BeforeTextChanged/TextChanged/AfterTextChanged as typing does.
+// font and flags; setting the text raises BeforeTextChanged/TextChanged/AfterTextChanged as typing does;
+// a tap on a phone number linked by android:autoLink opens it.
 using System;
 using Android.Content;
 using Android.Content.Res;
@@ -17,6 +18,7 @@ namespace Android.Widget
     {
         private string _text = string.Empty;
         private Java.Lang.Object _textFormatted;
+        private bool _autoLinkPhone;
 
         public TextView(Context context)
             : base(context)
@@ -35,6 +37,8 @@ namespace Android.Widget
             {
                 _text = XmlAttributeSet.ResolveText(context, attrs.GetAttributeValue(XmlAttributeSet.AndroidNamespace, "text")) ?? string.Empty;
                 Hint = XmlAttributeSet.ResolveText(context, attrs.GetAttributeValue(XmlAttributeSet.AndroidNamespace, "hint"));
+                var autoLink = attrs.GetAttributeValue(XmlAttributeSet.AndroidNamespace, "autoLink") ?? string.Empty;
+                _autoLinkPhone = autoLink.Contains("phone") || autoLink.Contains("all");
             }
         }
 
@@ -105,6 +109,23 @@ namespace Android.Widget
         public void SetCompoundDrawablesWithIntrinsicBounds(Drawable left, Drawable top, Drawable right, Drawable bottom)
         {
             CompoundDrawables = new[] { left, top, right, bottom };
+        }
+
+        /// <summary>
+        /// A tap; on a text whose phone number is linked (android:autoLink="phone") it opens the number as Android's
+        /// link does: ACTION_VIEW of tel: and the number's digits.
+        /// </summary>
+        public override bool PerformClick()
+        {
+            var handled = base.PerformClick();
+            var number = _autoLinkPhone && Enabled ? System.Text.RegularExpressions.Regex.Match(_text, @"\+?\d[\d\-\s().]{5,}\d") : null;
+            if (number == null || !number.Success)
+            {
+                return handled;
+            }
+            var digits = System.Text.RegularExpressions.Regex.Replace(number.Value, @"[^\d+]", string.Empty);
+            Context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("tel:" + digits)));
+            return true;
         }
 
         private void SetText(string text, Java.Lang.Object formatted)

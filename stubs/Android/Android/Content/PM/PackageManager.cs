@@ -30,6 +30,7 @@ namespace Android.Content.PM
             new DeviceApp("com.android.chrome", "Chrome", Intent.ActionView, "https", null),
             new DeviceApp("com.google.android.apps.maps", "Maps", Intent.ActionView, "geo", null),
             new DeviceApp("com.android.dialer", "Phone", Intent.ActionDial, "tel", null),
+            new DeviceApp("com.android.dialer", "Phone", Intent.ActionView, "tel", null),
             new DeviceApp("com.android.dialer", "Phone", Intent.ActionCall, "tel", null),
             new DeviceApp("com.android.calendar", "Calendar", Intent.ActionEdit, null, "vnd.android.cursor.item/event"),
             new DeviceApp("com.android.gallery3d", "Video player", Intent.ActionView, null, "video/"),
@@ -82,7 +83,7 @@ namespace Android.Content.PM
             return new PackageInfo
             {
                 PackageName = packageName,
-                VersionName = manifest == null ? null : (string)manifest.Attribute(AndroidNs + "versionName"),
+                VersionName = manifest == null ? null : Android.Util.XmlAttributeSet.ResolveText(null, (string)manifest.Attribute(AndroidNs + "versionName")),
                 VersionCode = versionCode,
             };
         }
