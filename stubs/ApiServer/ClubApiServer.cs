@@ -22,8 +22,6 @@ namespace ApiServer
     {
         #region Fields
 
-        private const int GroupXFormat = 7;
-
         private static readonly DateTime IdEpoch = new DateTime(2000, 1, 1);
 
         private readonly ClubData _data;

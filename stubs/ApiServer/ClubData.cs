@@ -60,8 +60,6 @@ namespace ApiServer
         public int employee_id { get; set; }
         public string name { get; set; }
         public string nickname { get; set; }
-        public string bio { get; set; }
-        public string photo_url { get; set; }
     }
 
     public class ProductRecord

@@ -39,8 +39,6 @@ namespace PlayServicesLocation.Droid
 
         public MvxGeoLocation CurrentLocation { get; private set; }
 
-        public MvxGeoLocation LastSeenLocation { get; private set; }
-
         public void Start(MvxLocationOptions options, Action<MvxGeoLocation> success, Action<MvxLocationError> error)
         {
             MvxGeoLocation position;
@@ -79,7 +77,6 @@ namespace PlayServicesLocation.Droid
                     return;
                 }
                 CurrentLocation = position;
-                LastSeenLocation = position;
                 _success(position);
             });
         }

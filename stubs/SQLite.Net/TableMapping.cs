@@ -44,11 +44,6 @@ namespace SQLite.Net
             return Columns.FirstOrDefault(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
         }
 
-        public Column FindColumnWithPropertyName(string propertyName)
-        {
-            return Columns.FirstOrDefault(c => c.Property.Name == propertyName);
-        }
-
         internal class Column
         {
             public Column(PropertyInfo property)

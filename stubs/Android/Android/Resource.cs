@@ -30,10 +30,7 @@ namespace Android
 
         public sealed class Attribute
         {
-            public const int StateFocused = 16842908;
             public const int StateEnabled = 16842910;
-            public const int StateChecked = 16842912;
-            public const int StateSelected = 16842913;
             public const int StatePressed = 16842919;
 
             private Attribute()
@@ -47,7 +44,6 @@ namespace Android
             public const int Empty = 16908292;
             public const int List = 16908298;
             public const int Text1 = 16908308;
-            public const int Text2 = 16908309;
 
             private Id()
             {

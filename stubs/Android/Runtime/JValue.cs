@@ -26,46 +26,16 @@ namespace Android.Runtime
             z = value;
         }
 
-        public JValue(sbyte value)
-        {
-            this = default(JValue);
-            b = value;
-        }
-
-        public JValue(char value)
-        {
-            this = default(JValue);
-            c = value;
-        }
-
-        public JValue(short value)
-        {
-            this = default(JValue);
-            s = value;
-        }
-
         public JValue(int value)
         {
             this = default(JValue);
             i = value;
         }
 
-        public JValue(long value)
-        {
-            this = default(JValue);
-            j = value;
-        }
-
         public JValue(float value)
         {
             this = default(JValue);
             f = value;
-        }
-
-        public JValue(double value)
-        {
-            this = default(JValue);
-            d = value;
         }
 
         public JValue(IntPtr value)

@@ -11,7 +11,6 @@ namespace SQLiteNetExtensions.Attributes
     [Flags]
     public enum CascadeOperation
     {
-        None = 0,
         CascadeRead = 1 << 1,
         CascadeInsert = 1 << 2,
         CascadeDelete = 1 << 3,

@@ -7,13 +7,10 @@ namespace Android.Animation
 {
     public interface ITimeInterpolator : IJavaObject
     {
-        float GetInterpolation(float input);
     }
 
     public abstract class Animator : Java.Lang.Object
     {
-        public event EventHandler AnimationStart;
-
         public event EventHandler AnimationEnd;
 
         public virtual void Start()
@@ -25,10 +22,6 @@ namespace Android.Animation
 
         private void Run()
         {
-            if (AnimationStart != null)
-            {
-                AnimationStart(this, EventArgs.Empty);
-            }
             RunToEnd();
             if (AnimationEnd != null)
             {
@@ -40,24 +33,18 @@ namespace Android.Animation
     public class ValueAnimator : Animator
     {
         private int[] _intValues;
-        private float[] _floatValues;
         private ITimeInterpolator _interpolator;
 
         public event EventHandler<AnimatorUpdateEventArgs> Update;
 
         public long Duration { get; private set; }
 
-        /// <summary>The current value: a boxed int for OfInt, a boxed float for OfFloat.</summary>
+        /// <summary>The current value: a boxed int for OfInt.</summary>
         public object AnimatedValue { get; private set; }
 
         public static ValueAnimator OfInt(params int[] values)
         {
             return new ValueAnimator { _intValues = values, AnimatedValue = values[0] };
-        }
-
-        public static ValueAnimator OfFloat(params float[] values)
-        {
-            return new ValueAnimator { _floatValues = values, AnimatedValue = values[0] };
         }
 
         public ValueAnimator SetDuration(long duration)
@@ -73,14 +60,7 @@ namespace Android.Animation
 
         protected override void RunToEnd()
         {
-            if (_intValues != null)
-            {
-                AnimatedValue = _intValues[_intValues.Length - 1];
-            }
-            else
-            {
-                AnimatedValue = _floatValues[_floatValues.Length - 1];
-            }
+            AnimatedValue = _intValues[_intValues.Length - 1];
             if (Update != null)
             {
                 Update(this, new AnimatorUpdateEventArgs(this));

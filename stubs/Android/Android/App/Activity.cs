@@ -58,11 +58,6 @@ namespace Android.App
             get { return State == LifecycleState.Destroyed; }
         }
 
-        public Application Application
-        {
-            get { return (Application)Application.Context; }
-        }
-
         public LayoutInflater LayoutInflater
         {
             get { return LayoutInflater.From(this); }
@@ -244,17 +239,6 @@ namespace Android.App
         public virtual void StartActivityForResult(Intent intent, int requestCode)
         {
             AndroidHost.StartActivity(intent, this, requestCode);
-        }
-
-        public void SetResult(Result resultCode)
-        {
-            _resultCode = resultCode;
-        }
-
-        public void SetResult(Result resultCode, Intent data)
-        {
-            _resultCode = resultCode;
-            _resultData = data;
         }
 
         public virtual void Finish()

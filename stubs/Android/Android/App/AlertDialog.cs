@@ -53,11 +53,6 @@ namespace Android.App
             _message.Visibility = message == null ? ViewStates.Gone : ViewStates.Visible;
         }
 
-        public Button GetButton(int whichButton)
-        {
-            return FindViewById<Button>(whichButton == -1 ? ButtonPositiveId : whichButton == -2 ? ButtonNegativeId : ButtonNeutralId);
-        }
-
         private void SetAdapter(IListAdapter adapter, Action<int> onClick)
         {
             _list.Adapter = adapter;
@@ -115,23 +110,10 @@ namespace Android.App
                 return this;
             }
 
-            public Builder SetCancelable(bool cancelable)
-            {
-                _cancelable = cancelable;
-                return this;
-            }
-
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler)
             {
                 _positiveText = text;
                 _positiveHandler = handler;
-                return this;
-            }
-
-            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler)
-            {
-                _negativeText = text;
-                _negativeHandler = handler;
                 return this;
             }
 
@@ -174,13 +156,6 @@ namespace Android.App
                     dialog.AddButton(ButtonPositiveId, -1, _positiveText, _positiveHandler);
                 }
                 dialog.SetCancelable(_cancelable);
-                return dialog;
-            }
-
-            public AlertDialog Show()
-            {
-                var dialog = Create();
-                dialog.Show();
                 return dialog;
             }
         }

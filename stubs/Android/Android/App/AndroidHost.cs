@@ -142,11 +142,6 @@ namespace Android.App
             return Looper.MainLooper.WaitIdle(maxMs, false);
         }
 
-        public static bool RunPending(int maxMs)
-        {
-            return WaitIdle(maxMs);
-        }
-
         public static void RunOnUiThreadAndWait(Action action)
         {
             RunOnUiThreadAndWait<object>(() =>

@@ -1,5 +1,4 @@
-// Stand-in for Mono.Android (Android.App.Application): the application context and the UI thread's synchronization context.
-using System.Threading;
+// Stand-in for Mono.Android (Android.App.Application): the application context.
 
 namespace Android.App
 {
@@ -24,19 +23,9 @@ namespace Android.App
             }
         }
 
-        /// <summary>Posts to the main looper, as Xamarin's UI synchronization context does.</summary>
-        public static SynchronizationContext SynchronizationContext
-        {
-            get { return Android.OS.Looper.MainLooper.SynchronizationContext; }
-        }
-
         public override Android.Content.Context ApplicationContext
         {
             get { return this; }
-        }
-
-        public virtual void OnCreate()
-        {
         }
     }
 }

@@ -27,8 +27,6 @@ namespace Android.App
 
         public event EventHandler CancelEvent;
 
-        public event EventHandler DismissEvent;
-
         public Context Context { get; private set; }
 
         public Window Window { get; private set; }
@@ -117,10 +115,6 @@ namespace Android.App
             Hide();
             if (wasShowing)
             {
-                if (DismissEvent != null)
-                {
-                    DismissEvent(this, EventArgs.Empty);
-                }
                 if (_onDismissListener != null)
                 {
                     _onDismissListener.OnDismiss(this);

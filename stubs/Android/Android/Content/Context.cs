@@ -64,11 +64,6 @@ namespace Android.Content
             }
         }
 
-        public string GetString(int resId)
-        {
-            return Resources.GetString(resId);
-        }
-
         public TypedArray ObtainStyledAttributes(IAttributeSet set, int[] attrs)
         {
             return new TypedArray(Resources, set, attrs);

@@ -21,11 +21,6 @@ namespace Android.Content
         {
         }
 
-        public Context BaseContext
-        {
-            get { return _baseContext; }
-        }
-
         protected virtual void AttachBaseContext(Context context)
         {
             _baseContext = context;

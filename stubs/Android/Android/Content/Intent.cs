@@ -74,11 +74,6 @@ namespace Android.Content
         /// <summary>The activity class the intent names (set by the (Context, Type) constructor and SetClass).</summary>
         internal Type ComponentType { get; private set; }
 
-        public Bundle Extras
-        {
-            get { return _extras == null ? null : new Bundle(_extras); }
-        }
-
         public Intent SetClass(Context packageContext, Type type)
         {
             ComponentType = type;
@@ -89,13 +84,6 @@ namespace Android.Content
         public Intent SetAction(string action)
         {
             Action = action;
-            return this;
-        }
-
-        public Intent SetData(Android.Net.Uri data)
-        {
-            Data = data;
-            Type = null;
             return this;
         }
 
@@ -125,12 +113,6 @@ namespace Android.Content
             return this;
         }
 
-        public Intent SetFlags(ActivityFlags flags)
-        {
-            Flags = flags;
-            return this;
-        }
-
         private Intent Put(string name, object value)
         {
             if (_extras == null)
@@ -144,7 +126,6 @@ namespace Android.Content
                 case long l: _extras.PutLong(name, l); break;
                 case bool b: _extras.PutBoolean(name, b); break;
                 case double d: _extras.PutDouble(name, d); break;
-                case Bundle bundle: _extras.PutBundle(name, bundle); break;
             }
             return this;
         }
@@ -174,26 +155,6 @@ namespace Android.Content
             return Put(name, value);
         }
 
-        public Intent PutExtra(string name, Bundle value)
-        {
-            return Put(name, value);
-        }
-
-        public Intent PutExtras(Bundle extras)
-        {
-            if (_extras == null)
-            {
-                _extras = new Bundle();
-            }
-            _extras.PutAll(extras);
-            return this;
-        }
-
-        public bool HasExtra(string name)
-        {
-            return _extras != null && _extras.ContainsKey(name);
-        }
-
         public string GetStringExtra(string name)
         {
             return _extras == null ? null : _extras.GetString(name);
@@ -202,26 +163,6 @@ namespace Android.Content
         public int GetIntExtra(string name, int defaultValue)
         {
             return _extras == null ? defaultValue : _extras.GetInt(name, defaultValue);
-        }
-
-        public long GetLongExtra(string name, long defaultValue)
-        {
-            return _extras == null ? defaultValue : _extras.GetLong(name, defaultValue);
-        }
-
-        public bool GetBooleanExtra(string name, bool defaultValue)
-        {
-            return _extras == null ? defaultValue : _extras.GetBoolean(name, defaultValue);
-        }
-
-        public double GetDoubleExtra(string name, double defaultValue)
-        {
-            return _extras == null ? defaultValue : _extras.GetDouble(name, defaultValue);
-        }
-
-        public Bundle GetBundleExtra(string name)
-        {
-            return _extras == null ? null : _extras.GetBundle(name);
         }
 
         public override string ToString()

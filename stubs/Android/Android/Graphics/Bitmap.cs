@@ -22,8 +22,6 @@ namespace Android.Graphics
 
         public int Height { get; private set; }
 
-        public bool IsRecycled { get; private set; }
-
         public static Bitmap CreateBitmap(int width, int height, Config config)
         {
             if (width <= 0 || height <= 0)
@@ -45,16 +43,6 @@ namespace Android.Graphics
             return _config;
         }
 
-        public int GetPixel(int x, int y)
-        {
-            return _pixels[y * Width + x];
-        }
-
-        public void SetPixel(int x, int y, int color)
-        {
-            _pixels[y * Width + x] = color;
-        }
-
         public void GetPixels(int[] pixels, int offset, int stride, int x, int y, int width, int height)
         {
             for (var row = 0; row < height; row++)
@@ -69,11 +57,6 @@ namespace Android.Graphics
             {
                 Array.Copy(pixels, offset + row * stride, _pixels, (y + row) * Width + x, width);
             }
-        }
-
-        public void Recycle()
-        {
-            IsRecycled = true;
         }
 
         public bool Compress(CompressFormat format, int quality, Stream stream)
@@ -124,9 +107,6 @@ namespace Android.Graphics
 
         public sealed class Config : Java.Lang.Object
         {
-            public static readonly Config Alpha8 = new Config("ALPHA_8");
-            public static readonly Config Rgb565 = new Config("RGB_565");
-            public static readonly Config Argb4444 = new Config("ARGB_4444");
             public static readonly Config Argb8888 = new Config("ARGB_8888");
 
             private readonly string _name;
@@ -145,8 +125,6 @@ namespace Android.Graphics
         public sealed class CompressFormat : Java.Lang.Object
         {
             public static readonly CompressFormat Jpeg = new CompressFormat("JPEG");
-            public static readonly CompressFormat Png = new CompressFormat("PNG");
-            public static readonly CompressFormat Webp = new CompressFormat("WEBP");
 
             private readonly string _name;
 

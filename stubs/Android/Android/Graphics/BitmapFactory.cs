@@ -32,8 +32,6 @@ namespace Android.Graphics
             public bool InPurgeable { get; set; }
 
             public bool InInputShareable { get; set; }
-
-            public int InSampleSize { get; set; }
         }
     }
 }

@@ -20,26 +20,6 @@ namespace Android.Graphics
             _argb = ((a & 0xff) << 24) | ((r & 0xff) << 16) | ((g & 0xff) << 8) | (b & 0xff);
         }
 
-        public byte A
-        {
-            get { return (byte)((_argb >> 24) & 0xff); }
-        }
-
-        public byte R
-        {
-            get { return (byte)((_argb >> 16) & 0xff); }
-        }
-
-        public byte G
-        {
-            get { return (byte)((_argb >> 8) & 0xff); }
-        }
-
-        public byte B
-        {
-            get { return (byte)(_argb & 0xff); }
-        }
-
         public static Color Transparent
         {
             get { return new Color(0); }
@@ -58,21 +38,6 @@ namespace Android.Graphics
         public static Color Green
         {
             get { return new Color(0, 255, 0); }
-        }
-
-        public int ToArgb()
-        {
-            return _argb;
-        }
-
-        public static int Argb(int alpha, int red, int green, int blue)
-        {
-            return new Color(red, green, blue, alpha).ToArgb();
-        }
-
-        public static int Rgb(int red, int green, int blue)
-        {
-            return new Color(red, green, blue).ToArgb();
         }
 
         public static implicit operator int(Color color)

@@ -16,8 +16,6 @@ namespace Android.Graphics
     {
         public PaintFlags Flags { get; set; }
 
-        public int Color { get; set; }
-
         public Typeface Typeface { get; private set; }
 
         public Typeface SetTypeface(Typeface typeface)

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android (Android.Graphics.RectF, PointF): plain geometry values handed to the scanner SDK.
+// Stand-in for Mono.Android (Android.Graphics.RectF, PointF): the geometry types the scanner SDK's binding names.
 using System;
 using Android.Runtime;
 
@@ -10,26 +10,10 @@ namespace Android.Graphics
         {
         }
 
-        public RectF(float left, float top, float right, float bottom)
-        {
-            Left = left;
-            Top = top;
-            Right = right;
-            Bottom = bottom;
-        }
-
         protected RectF(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
         }
-
-        public float Left;
-
-        public float Top;
-
-        public float Right;
-
-        public float Bottom;
     }
 
     public class PointF : Java.Lang.Object
@@ -38,19 +22,9 @@ namespace Android.Graphics
         {
         }
 
-        public PointF(float x, float y)
-        {
-            X = x;
-            Y = y;
-        }
-
         protected PointF(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
         }
-
-        public float X;
-
-        public float Y;
     }
 }

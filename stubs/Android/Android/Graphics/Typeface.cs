@@ -11,11 +11,6 @@ namespace Android.Graphics
             Name = name;
         }
 
-        public static Typeface Default
-        {
-            get { return new Typeface("sans-serif"); }
-        }
-
         public string Name { get; private set; }
 
         public static Typeface CreateFromAsset(AssetManager mgr, string path)

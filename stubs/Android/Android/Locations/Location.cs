@@ -15,19 +15,8 @@ namespace Android.Locations
 
         public double Longitude { get; set; }
 
-        public double Altitude { get; set; }
-
         public float Accuracy { get; set; }
 
-        public float Speed { get; set; }
-
-        public float Bearing { get; set; }
-
         public long Time { get; set; }
-
-        public bool HasAccuracy
-        {
-            get { return Accuracy > 0; }
-        }
     }
 }

@@ -10,8 +10,6 @@ namespace Android.Net
 
         public abstract string Scheme { get; }
 
-        public abstract string SchemeSpecificPart { get; }
-
         private sealed class StringUri : Uri
         {
             private readonly string _value;
@@ -27,15 +25,6 @@ namespace Android.Net
                 {
                     var colon = _value.IndexOf(':');
                     return colon > 0 ? _value.Substring(0, colon) : null;
-                }
-            }
-
-            public override string SchemeSpecificPart
-            {
-                get
-                {
-                    var colon = _value.IndexOf(':');
-                    return colon > 0 ? _value.Substring(colon + 1) : _value;
                 }
             }
 

@@ -19,11 +19,6 @@ namespace Android.OS
             {
                 get { return BuildVersionCodes.Lollipop; }
             }
-
-            public static string Release
-            {
-                get { return "5.0"; }
-            }
         }
     }
 }

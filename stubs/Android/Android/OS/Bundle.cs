@@ -20,40 +20,10 @@ namespace Android.OS
             }
         }
 
-        public int Size()
-        {
-            return _values.Count;
-        }
-
-        public bool IsEmpty
-        {
-            get { return _values.Count == 0; }
-        }
-
-        public ICollection<string> KeySet()
-        {
-            return new List<string>(_values.Keys);
-        }
-
-        public bool ContainsKey(string key)
-        {
-            return _values.ContainsKey(key);
-        }
-
         public object Get(string key)
         {
             object value;
             return _values.TryGetValue(key, out value) ? value : null;
-        }
-
-        public void Remove(string key)
-        {
-            _values.Remove(key);
-        }
-
-        public void Clear()
-        {
-            _values.Clear();
         }
 
         public void PutAll(Bundle bundle)
@@ -100,31 +70,9 @@ namespace Android.OS
             _values[key] = value;
         }
 
-        public long GetLong(string key)
-        {
-            return GetLong(key, 0L);
-        }
-
-        public long GetLong(string key, long defaultValue)
-        {
-            var value = Get(key);
-            return value is long ? (long)value : defaultValue;
-        }
-
         public void PutDouble(string key, double value)
         {
             _values[key] = value;
-        }
-
-        public double GetDouble(string key)
-        {
-            return GetDouble(key, 0d);
-        }
-
-        public double GetDouble(string key, double defaultValue)
-        {
-            var value = Get(key);
-            return value is double ? (double)value : defaultValue;
         }
 
         public void PutBoolean(string key, bool value)
@@ -141,16 +89,6 @@ namespace Android.OS
         {
             var value = Get(key);
             return value is bool ? (bool)value : defaultValue;
-        }
-
-        public void PutBundle(string key, Bundle value)
-        {
-            _values[key] = value;
-        }
-
-        public Bundle GetBundle(string key)
-        {
-            return Get(key) as Bundle;
         }
 
         public override string ToString()

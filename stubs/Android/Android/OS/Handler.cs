@@ -17,26 +17,10 @@ namespace Android.OS
             _looper = looper;
         }
 
-        public Looper Looper
-        {
-            get { return _looper; }
-        }
-
         public bool Post(Action action)
         {
             _looper.Enqueue(action, 0);
             return true;
-        }
-
-        public bool PostDelayed(Action action, long delayMillis)
-        {
-            _looper.Enqueue(action, delayMillis);
-            return true;
-        }
-
-        public void RemoveCallbacks(Action action)
-        {
-            _looper.Remove(action);
         }
     }
 }

@@ -53,11 +53,6 @@ namespace Android.OS
             get { return Thread.CurrentThread == _thread; }
         }
 
-        internal SynchronizationContext SynchronizationContext
-        {
-            get { return _synchronizationContext; }
-        }
-
         internal void Enqueue(Action action, long delayMillis)
         {
             lock (_lock)
@@ -66,15 +61,6 @@ namespace Android.OS
                 var entry = new Entry { Due = due, Action = action };
                 var index = _queue.FindIndex(e => e.Due > due);
                 _queue.Insert(index < 0 ? _queue.Count : index, entry);
-                Monitor.PulseAll(_lock);
-            }
-        }
-
-        internal void Remove(Action action)
-        {
-            lock (_lock)
-            {
-                _queue.RemoveAll(e => e.Action == action);
                 Monitor.PulseAll(_lock);
             }
         }
@@ -228,11 +214,6 @@ namespace Android.OS
         public override void OperationCompleted()
         {
             _looper.OperationCompleted();
-        }
-
-        public override SynchronizationContext CreateCopy()
-        {
-            return this;
         }
     }
 }

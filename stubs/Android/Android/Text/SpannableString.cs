@@ -21,11 +21,6 @@ namespace Android.Text
             _text = source;
         }
 
-        public int Length()
-        {
-            return _text.Length;
-        }
-
         public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags)
         {
             _spans.Add(new Span { What = what, Start = start, End = end });

@@ -1,7 +1,6 @@
-// Stand-in for Mono.Android (Android.Text.IEditable, TextChangedEventArgs, AfterTextChangedEventArgs):
-// what a text view's text-changed events carry.
+// Stand-in for Mono.Android (Android.Text.IEditable, AfterTextChangedEventArgs):
+// what a text view's AfterTextChanged carries.
 using System;
-using System.Collections.Generic;
 using Android.Runtime;
 
 namespace Android.Text
@@ -9,25 +8,6 @@ namespace Android.Text
     public interface IEditable : IJavaObject
     {
         int Length();
-    }
-
-    public class TextChangedEventArgs : EventArgs
-    {
-        public TextChangedEventArgs(IEnumerable<char> text, int start, int before, int after)
-        {
-            Text = text;
-            Start = start;
-            BeforeCount = before;
-            AfterCount = after;
-        }
-
-        public IEnumerable<char> Text { get; private set; }
-
-        public int Start { get; private set; }
-
-        public int BeforeCount { get; private set; }
-
-        public int AfterCount { get; private set; }
     }
 
     public class AfterTextChangedEventArgs : EventArgs

@@ -15,9 +15,5 @@ namespace Android.Util
         string GetAttributeValue(string namespaceURI, string name);
 
         bool GetAttributeBooleanValue(string namespaceURI, string attribute, bool defaultValue);
-
-        int GetAttributeIntValue(string namespaceURI, string attribute, int defaultValue);
-
-        int GetAttributeResourceValue(string namespaceURI, string attribute, int defaultValue);
     }
 }

@@ -33,12 +33,6 @@ namespace Android.Util
             return _attributes[index].Name.LocalName;
         }
 
-        /// <summary>The namespace of the attribute at index (e.g. res-auto for local:MvxBind).</summary>
-        public string GetAttributeNamespace(int index)
-        {
-            return _attributes[index].Name.NamespaceName;
-        }
-
         public string GetAttributeValue(int index)
         {
             return _attributes[index].Value;
@@ -56,25 +50,6 @@ namespace Android.Util
             var value = GetAttributeValue(namespaceURI, attribute);
             bool result;
             return value != null && bool.TryParse(value, out result) ? result : defaultValue;
-        }
-
-        public int GetAttributeIntValue(string namespaceURI, string attribute, int defaultValue)
-        {
-            var value = GetAttributeValue(namespaceURI, attribute);
-            int result;
-            return value != null && int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : defaultValue;
-        }
-
-        public int GetAttributeResourceValue(string namespaceURI, string attribute, int defaultValue)
-        {
-            var value = GetAttributeValue(namespaceURI, attribute);
-            if (value == null || !value.StartsWith("@"))
-            {
-                return defaultValue;
-            }
-            var slash = value.IndexOf('/');
-            var type = value.Substring(1, slash - 1).TrimStart('+');
-            return ResolveResourceId(Android.App.Application.Context, value, type);
         }
 
         /// <summary>

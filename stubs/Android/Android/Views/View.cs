@@ -77,24 +77,6 @@ namespace Android.Views
             get { return false; }
         }
 
-        /// <summary>True when this view and all its ancestors are visible.</summary>
-        public bool IsShown
-        {
-            get
-            {
-                View view = this;
-                while (view != null)
-                {
-                    if (view.Visibility != ViewStates.Visible)
-                    {
-                        return false;
-                    }
-                    view = view.Parent as View;
-                }
-                return true;
-            }
-        }
-
         public Java.Lang.Object WindowToken
         {
             get { return this; }
@@ -136,21 +118,9 @@ namespace Android.Views
 
         public int MeasuredHeight { get; private set; }
 
-        public int PaddingLeft { get; private set; }
-
         public int PaddingTop { get; private set; }
 
-        public int PaddingRight { get; private set; }
-
         public int PaddingBottom { get; private set; }
-
-        public void SetPadding(int left, int top, int right, int bottom)
-        {
-            PaddingLeft = left;
-            PaddingTop = top;
-            PaddingRight = right;
-            PaddingBottom = bottom;
-        }
 
         public void Measure(int widthMeasureSpec, int heightMeasureSpec)
         {
@@ -214,10 +184,6 @@ namespace Android.Views
         {
         }
 
-        public virtual void RequestLayout()
-        {
-        }
-
         #endregion
 
         #region Background
@@ -225,11 +191,6 @@ namespace Android.Views
         public void SetBackgroundDrawable(Drawable drawable)
         {
             Background = drawable;
-        }
-
-        public virtual void SetBackgroundColor(Android.Graphics.Color color)
-        {
-            Background = new ColorDrawable(color);
         }
 
         #endregion
@@ -255,12 +216,6 @@ namespace Android.Views
         public bool Post(Action action)
         {
             new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(action);
-            return true;
-        }
-
-        public bool PostDelayed(Action action, long delayMillis)
-        {
-            new Android.OS.Handler(Android.OS.Looper.MainLooper).PostDelayed(action, delayMillis);
             return true;
         }
 

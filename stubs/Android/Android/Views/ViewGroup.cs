@@ -46,11 +46,6 @@ namespace Android.Views
             return index >= 0 && index < _children.Count ? _children[index] : null;
         }
 
-        public int IndexOfChild(View child)
-        {
-            return _children.IndexOf(child);
-        }
-
         public virtual void AddView(View child)
         {
             AddView(child, -1);
@@ -96,11 +91,6 @@ namespace Android.Views
             }
         }
 
-        public virtual void RemoveViewAt(int index)
-        {
-            RemoveView(_children[index]);
-        }
-
         public virtual void RemoveAllViews()
         {
             foreach (var child in _children)
@@ -139,19 +129,12 @@ namespace Android.Views
 
         public class LayoutParams : Java.Lang.Object
         {
-            public const int FillParent = -1;
-            public const int MatchParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height)
             {
                 Width = width;
                 Height = height;
-            }
-
-            public LayoutParams(LayoutParams source)
-                : this(source.Width, source.Height)
-            {
             }
 
             public LayoutParams(Context context, IAttributeSet attrs)
@@ -172,30 +155,9 @@ namespace Android.Views
             {
             }
 
-            public MarginLayoutParams(LayoutParams source)
-                : base(source)
-            {
-            }
-
             public MarginLayoutParams(Context context, IAttributeSet attrs)
                 : base(context, attrs)
             {
-            }
-
-            public int LeftMargin { get; set; }
-
-            public int TopMargin { get; set; }
-
-            public int RightMargin { get; set; }
-
-            public int BottomMargin { get; set; }
-
-            public void SetMargins(int left, int top, int right, int bottom)
-            {
-                LeftMargin = left;
-                TopMargin = top;
-                RightMargin = right;
-                BottomMargin = bottom;
             }
         }
     }

@@ -10,27 +10,10 @@ namespace Android.Views
     {
         private readonly List<IOnGlobalLayoutListener> _listeners = new List<IOnGlobalLayoutListener>();
 
-        public event EventHandler GlobalLayout;
-
-        public bool IsAlive
-        {
-            get { return true; }
-        }
-
         public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener listener)
         {
             _listeners.Add(listener);
             RequestGlobalLayout();
-        }
-
-        public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener listener)
-        {
-            _listeners.Remove(listener);
-        }
-
-        public void RemoveGlobalOnLayoutListener(IOnGlobalLayoutListener listener)
-        {
-            _listeners.Remove(listener);
         }
 
         /// <summary>Tells the listeners on the UI thread, as a layout pass does.</summary>
@@ -44,10 +27,6 @@ namespace Android.Views
             foreach (var listener in _listeners.ToArray())
             {
                 listener.OnGlobalLayout();
-            }
-            if (GlobalLayout != null)
-            {
-                GlobalLayout(this, EventArgs.Empty);
             }
         }
 

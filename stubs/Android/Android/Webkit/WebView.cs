@@ -80,10 +80,5 @@ namespace Android.Webkit
         public virtual void OnPageFinished(WebView view, string url)
         {
         }
-
-        public virtual bool ShouldOverrideUrlLoading(WebView view, string url)
-        {
-            return false;
-        }
     }
 }

@@ -111,11 +111,6 @@ namespace Android.Widget
         {
         }
 
-        protected AbsListView(Context context, IAttributeSet attrs, int defStyle)
-            : base(context, attrs, defStyle)
-        {
-        }
-
         protected AbsListView(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
@@ -181,11 +176,6 @@ namespace Android.Widget
             {
                 _list.RefreshRows();
             }
-
-            public override void OnInvalidated()
-            {
-                _list.RefreshRows();
-            }
         }
     }
 
@@ -198,11 +188,6 @@ namespace Android.Widget
 
         public ListView(Context context, IAttributeSet attrs)
             : base(context, attrs)
-        {
-        }
-
-        public ListView(Context context, IAttributeSet attrs, int defStyle)
-            : base(context, attrs, defStyle)
         {
         }
 

@@ -107,14 +107,6 @@ namespace Android.Widget
                 observer.OnChanged();
             }
         }
-
-        public virtual void NotifyDataSetInvalidated()
-        {
-            foreach (var observer in _observers.ToArray())
-            {
-                observer.OnInvalidated();
-            }
-        }
     }
 
     public abstract class BaseAdapter<T> : BaseAdapter
@@ -127,8 +119,6 @@ namespace Android.Widget
             : base(javaReference, transfer)
         {
         }
-
-        public abstract T this[int position] { get; }
     }
 
     public class ArrayAdapter<T> : BaseAdapter<T>
@@ -136,26 +126,6 @@ namespace Android.Widget
         private readonly int _resource;
         private readonly int _textViewResourceId;
         private readonly IList<T> _objects;
-
-        public ArrayAdapter(Context context, int textViewResourceId)
-            : this(context, textViewResourceId, 0, new List<T>())
-        {
-        }
-
-        public ArrayAdapter(Context context, int resource, IList<T> objects)
-            : this(context, resource, 0, objects)
-        {
-        }
-
-        public ArrayAdapter(Context context, int resource, T[] objects)
-            : this(context, resource, 0, new List<T>(objects))
-        {
-        }
-
-        public ArrayAdapter(Context context, int resource, int textViewResourceId, T[] objects)
-            : this(context, resource, textViewResourceId, new List<T>(objects))
-        {
-        }
 
         public ArrayAdapter(Context context, int resource, int textViewResourceId, IList<T> objects)
         {
@@ -170,11 +140,6 @@ namespace Android.Widget
         public override int Count
         {
             get { return _objects.Count; }
-        }
-
-        public override T this[int position]
-        {
-            get { return _objects[position]; }
         }
 
         public override Java.Lang.Object GetItem(int position)
@@ -196,18 +161,6 @@ namespace Android.Widget
             object item = _objects[position];
             text.Text = item == null ? string.Empty : item.ToString();
             return view;
-        }
-
-        public void Add(T item)
-        {
-            _objects.Add(item);
-            NotifyDataSetChanged();
-        }
-
-        public void Clear()
-        {
-            _objects.Clear();
-            NotifyDataSetChanged();
         }
     }
 }

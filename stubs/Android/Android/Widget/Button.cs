@@ -19,11 +19,6 @@ namespace Android.Widget
         {
         }
 
-        public Button(Context context, IAttributeSet attrs, int defStyle)
-            : base(context, attrs, defStyle)
-        {
-        }
-
         protected Button(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
@@ -39,11 +34,6 @@ namespace Android.Widget
 
         public EditText(Context context, IAttributeSet attrs)
             : base(context, attrs)
-        {
-        }
-
-        public EditText(Context context, IAttributeSet attrs, int defStyle)
-            : base(context, attrs, defStyle)
         {
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android (Android.Widget.ImageView, ImageButton): a view that keeps its image
+// Stand-in for Mono.Android (Android.Widget.ImageView): a view that keeps its image
 // (android:src or the bitmap/drawable set in code) and its scale type.
 using System;
 using Android.Content;
@@ -65,21 +65,11 @@ namespace Android.Widget
             _scaleType = scaleType;
         }
 
-        public ScaleType GetScaleType()
-        {
-            return _scaleType;
-        }
-
         public sealed class ScaleType : Java.Lang.Object
         {
             public static readonly ScaleType Center = new ScaleType("CENTER");
             public static readonly ScaleType CenterCrop = new ScaleType("CENTER_CROP");
-            public static readonly ScaleType CenterInside = new ScaleType("CENTER_INSIDE");
             public static readonly ScaleType FitCenter = new ScaleType("FIT_CENTER");
-            public static readonly ScaleType FitEnd = new ScaleType("FIT_END");
-            public static readonly ScaleType FitStart = new ScaleType("FIT_START");
-            public static readonly ScaleType FitXy = new ScaleType("FIT_XY");
-            public static readonly ScaleType Matrix = new ScaleType("MATRIX");
 
             private readonly string _name;
 
@@ -92,19 +82,6 @@ namespace Android.Widget
             {
                 return _name;
             }
-        }
-    }
-
-    public class ImageButton : ImageView
-    {
-        public ImageButton(Context context)
-            : base(context)
-        {
-        }
-
-        public ImageButton(Context context, IAttributeSet attrs)
-            : base(context, attrs)
-        {
         }
     }
 }

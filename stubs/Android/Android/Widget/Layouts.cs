@@ -26,11 +26,6 @@ namespace Android.Widget
         {
         }
 
-        public FrameLayout(Context context, IAttributeSet attrs, int defStyle)
-            : base(context, attrs, defStyle)
-        {
-        }
-
         protected FrameLayout(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
@@ -43,11 +38,6 @@ namespace Android.Widget
 
         public new class LayoutParams : MarginLayoutParams
         {
-            public LayoutParams(int width, int height)
-                : base(width, height)
-            {
-            }
-
             public LayoutParams(Context context, IAttributeSet attrs)
                 : base(context, attrs)
             {
@@ -95,18 +85,10 @@ namespace Android.Widget
             {
             }
 
-            public LayoutParams(int width, int height, float weight)
-                : base(width, height)
-            {
-                Weight = weight;
-            }
-
             public LayoutParams(Context context, IAttributeSet attrs)
                 : base(context, attrs)
             {
             }
-
-            public float Weight { get; set; }
         }
     }
 
@@ -139,11 +121,6 @@ namespace Android.Widget
 
         public new class LayoutParams : MarginLayoutParams
         {
-            public LayoutParams(int width, int height)
-                : base(width, height)
-            {
-            }
-
             public LayoutParams(Context context, IAttributeSet attrs)
                 : base(context, attrs)
             {

@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android (Android.Widget.SearchView): keeps its query; SetQuery raises QueryTextChange
-// (and QueryTextSubmit when asked) as typing does.
+// as typing does.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -32,8 +32,6 @@ namespace Android.Widget
 
         public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
 
-        public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
-
         public virtual string Query
         {
             get { return _query; }
@@ -55,10 +53,6 @@ namespace Android.Widget
             {
                 QueryTextChange(this, new QueryTextChangeEventArgs(false, _query));
             }
-            if (submit && QueryTextSubmit != null)
-            {
-                QueryTextSubmit(this, new QueryTextSubmitEventArgs(false, _query));
-            }
         }
 
         public class QueryTextChangeEventArgs : EventArgs
@@ -72,19 +66,6 @@ namespace Android.Widget
             public bool Handled { get; set; }
 
             public string NewText { get; private set; }
-        }
-
-        public class QueryTextSubmitEventArgs : EventArgs
-        {
-            public QueryTextSubmitEventArgs(bool handled, string query)
-            {
-                Handled = handled;
-                Query = query;
-            }
-
-            public bool Handled { get; set; }
-
-            public string Query { get; private set; }
         }
     }
 }

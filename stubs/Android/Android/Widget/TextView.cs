@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android (Android.Widget.TextView): a view that keeps its text, hint, colour, size,
-// font and flags; setting the text raises BeforeTextChanged/TextChanged/AfterTextChanged as typing does;
+// font and flags; setting the text raises AfterTextChanged as typing does;
 // a tap on a phone number linked by android:autoLink opens it.
 using System;
 using Android.Content;
@@ -47,10 +47,6 @@ namespace Android.Widget
         {
         }
 
-        public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
-
-        public event EventHandler<TextChangedEventArgs> TextChanged;
-
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
 
         public virtual string Text
@@ -83,11 +79,6 @@ namespace Android.Widget
         public ColorStateList TextColors { get; private set; }
 
         public Drawable[] CompoundDrawables { get; private set; }
-
-        public void SetTypeface(Typeface typeface)
-        {
-            Typeface = typeface;
-        }
 
         public void SetTextColor(Color color)
         {
@@ -131,17 +122,8 @@ namespace Android.Widget
         private void SetText(string text, Java.Lang.Object formatted)
         {
             text = text ?? string.Empty;
-            var old = _text;
-            if (BeforeTextChanged != null)
-            {
-                BeforeTextChanged(this, new TextChangedEventArgs(old, 0, old.Length, text.Length));
-            }
             _text = text;
             _textFormatted = formatted;
-            if (TextChanged != null)
-            {
-                TextChanged(this, new TextChangedEventArgs(text, 0, old.Length, text.Length));
-            }
             if (AfterTextChanged != null)
             {
                 AfterTextChanged(this, new AfterTextChangedEventArgs(new SpannableStringBuilder(text)));

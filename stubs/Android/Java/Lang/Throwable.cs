@@ -14,11 +14,6 @@ namespace Java.Lang
             _handle = JavaHandles.Register(this);
         }
 
-        public Throwable(string message) : base(message)
-        {
-            _handle = JavaHandles.Register(this);
-        }
-
         public Throwable(IntPtr handle, JniHandleOwnership transfer)
         {
             _handle = handle;
@@ -38,10 +33,6 @@ namespace Java.Lang
     public class Exception : Throwable
     {
         public Exception()
-        {
-        }
-
-        public Exception(string message) : base(message)
         {
         }
 

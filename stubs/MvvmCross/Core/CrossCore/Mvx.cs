@@ -11,11 +11,6 @@ namespace Cirrious.CrossCore
             get { return MvxSimpleIoCContainer.Instance ?? MvxSimpleIoCContainer.Initialize(); }
         }
 
-        public static bool CanResolve<T>() where T : class
-        {
-            return Container.CanResolve(typeof(T));
-        }
-
         public static T Resolve<T>() where T : class
         {
             return (T)Container.Resolve(typeof(T));
@@ -27,11 +22,6 @@ namespace Cirrious.CrossCore
             var found = Container.TryResolve(typeof(T), out item);
             resolved = (T)item;
             return found;
-        }
-
-        public static T IocConstruct<T>() where T : class
-        {
-            return (T)Container.IoCConstruct(typeof(T));
         }
 
         public static object IocConstruct(Type type)

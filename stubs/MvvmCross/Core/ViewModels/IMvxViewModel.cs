@@ -3,14 +3,6 @@ namespace Cirrious.MvvmCross.ViewModels
 {
     public interface IMvxViewModel
     {
-        void Init(IMvxBundle parameters);
-
-        void ReloadState(IMvxBundle state);
-
         void Start();
-
-        void SaveState(IMvxBundle state);
-
-        MvxRequestedBy RequestedBy { get; set; }
     }
 }

@@ -9,11 +9,6 @@ namespace Cirrious.MvvmCross.ViewModels
         private readonly Action _execute;
         private readonly Func<bool> _canExecute;
 
-        public MvxCommand(Action execute)
-            : this(execute, null)
-        {
-        }
-
         public MvxCommand(Action execute, Func<bool> canExecute)
         {
             _execute = execute;
@@ -27,30 +22,11 @@ namespace Cirrious.MvvmCross.ViewModels
             return _canExecute == null || _canExecute();
         }
 
-        public bool CanExecute()
-        {
-            return CanExecute(null);
-        }
-
         public void Execute(object parameter)
         {
             if (CanExecute(parameter))
             {
                 _execute();
-            }
-        }
-
-        public void Execute()
-        {
-            Execute(null);
-        }
-
-        public void RaiseCanExecuteChanged()
-        {
-            var handler = CanExecuteChanged;
-            if (handler != null)
-            {
-                handler(this, EventArgs.Empty);
             }
         }
     }
@@ -59,11 +35,6 @@ namespace Cirrious.MvvmCross.ViewModels
     {
         private readonly Action<T> _execute;
         private readonly Func<T, bool> _canExecute;
-
-        public MvxCommand(Action<T> execute)
-            : this(execute, null)
-        {
-        }
 
         public MvxCommand(Action<T> execute, Func<T, bool> canExecute)
         {
@@ -83,15 +54,6 @@ namespace Cirrious.MvvmCross.ViewModels
             if (CanExecute(parameter))
             {
                 _execute((T)parameter);
-            }
-        }
-
-        public void RaiseCanExecuteChanged()
-        {
-            var handler = CanExecuteChanged;
-            if (handler != null)
-            {
-                handler(this, EventArgs.Empty);
             }
         }
     }

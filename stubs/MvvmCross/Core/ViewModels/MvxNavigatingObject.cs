@@ -17,9 +17,7 @@ namespace Cirrious.MvvmCross.ViewModels
         protected bool ShowViewModel(Type viewModelType, object parameterValuesObject = null)
         {
             var request = new MvxViewModelRequest(viewModelType,
-                                                  new MvxBundle(ToParameterValues(parameterValuesObject)),
-                                                  null,
-                                                  MvxRequestedBy.UserAction);
+                                                  new MvxBundle(ToParameterValues(parameterValuesObject)));
             IMvxViewDispatcher viewDispatcher;
             return Mvx.TryResolve(out viewDispatcher) && viewDispatcher.ShowViewModel(request);
         }

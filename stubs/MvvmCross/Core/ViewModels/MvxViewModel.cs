@@ -3,26 +3,7 @@ namespace Cirrious.MvvmCross.ViewModels
 {
     public abstract class MvxViewModel : MvxNavigatingObject, IMvxViewModel
     {
-        protected MvxViewModel()
-        {
-            RequestedBy = MvxRequestedBy.Unknown;
-        }
-
-        public MvxRequestedBy RequestedBy { get; set; }
-
-        public void Init(IMvxBundle parameters)
-        {
-        }
-
-        public void ReloadState(IMvxBundle state)
-        {
-        }
-
         public virtual void Start()
-        {
-        }
-
-        public void SaveState(IMvxBundle state)
         {
         }
     }

@@ -18,7 +18,6 @@ namespace Cirrious.MvvmCross.ViewModels
         public IMvxViewModel LoadViewModel(MvxViewModelRequest request, IMvxBundle savedState)
         {
             var viewModel = (IMvxViewModel)Mvx.IocConstruct(request.ViewModelType);
-            viewModel.RequestedBy = request.RequestedBy ?? MvxRequestedBy.Unknown;
             CallBundleMethods(viewModel, "Init", new MvxBundle(request.ParameterValues));
             if (savedState != null)
             {

@@ -27,26 +27,6 @@ namespace Android.Content.Res
             }
         }
 
-        /// <summary>The app's generated Resource class; when null, the first loaded type named Resource with nested Layout and Id.</summary>
-        public static Type ResourceClass
-        {
-            get
-            {
-                lock (_lock)
-                {
-                    return _resourceClass ?? FindResourceClass();
-                }
-            }
-            set
-            {
-                lock (_lock)
-                {
-                    _resourceClass = value;
-                    _table = null;
-                }
-            }
-        }
-
         /// <summary>The app's Resources folder (layout/, values/); default: found upwards from the program's folder.</summary>
         public static string ResourceDirectory
         {
@@ -111,21 +91,6 @@ namespace Android.Content.Res
             return GetEntry(resid).Name;
         }
 
-        public string GetResourceTypeName(int resid)
-        {
-            return GetEntry(resid).Type;
-        }
-
-        public string GetResourcePackageName(int resid)
-        {
-            return GetEntry(resid).Framework ? "android" : Android.App.Application.Context.PackageName;
-        }
-
-        public string GetResourceName(int resid)
-        {
-            return GetResourcePackageName(resid) + ":" + GetResourceTypeName(resid) + "/" + GetResourceEntryName(resid);
-        }
-
         public Drawable GetDrawable(int id)
         {
             GetEntry(id);
@@ -137,11 +102,6 @@ namespace Android.Content.Res
             var name = GetEntry(id).Name;
             string value;
             return GetStrings().TryGetValue(name, out value) ? value : name;
-        }
-
-        public string GetString(int id, params object[] formatArgs)
-        {
-            return string.Format(GetString(id), formatArgs);
         }
 
         internal bool TryGetEntryName(int resid, out string name)

@@ -39,16 +39,6 @@ namespace Android.Content.Res
             }
         }
 
-        public int Length()
-        {
-            return _values.Length;
-        }
-
-        public bool HasValue(int index)
-        {
-            return Raw(index) != null;
-        }
-
         public string GetString(int index)
         {
             var value = Raw(index);
@@ -64,65 +54,6 @@ namespace Android.Content.Res
         {
             bool result;
             return bool.TryParse(GetString(index), out result) ? result : defValue;
-        }
-
-        public int GetInt(int index, int defValue)
-        {
-            var value = GetString(index);
-            if (value == null)
-            {
-                return defValue;
-            }
-            int result;
-            if (value.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
-            {
-                return int.TryParse(value.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out result) ? result : defValue;
-            }
-            return int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : defValue;
-        }
-
-        public int GetInteger(int index, int defValue)
-        {
-            return GetInt(index, defValue);
-        }
-
-        public float GetFloat(int index, float defValue)
-        {
-            float result;
-            return float.TryParse(GetString(index), NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : defValue;
-        }
-
-        public float GetDimension(int index, float defValue)
-        {
-            var value = GetString(index);
-            if (value == null)
-            {
-                return defValue;
-            }
-            value = value.Trim();
-            var end = value.Length;
-            while (end > 0 && char.IsLetter(value[end - 1]))
-            {
-                end--;
-            }
-            float result;
-            return float.TryParse(value.Substring(0, end), NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : defValue;
-        }
-
-        public int GetDimensionPixelSize(int index, int defValue)
-        {
-            return (int)Math.Round(GetDimension(index, defValue));
-        }
-
-        public int GetResourceId(int index, int defValue)
-        {
-            var value = Raw(index);
-            if (value == null || !value.StartsWith("@", StringComparison.Ordinal))
-            {
-                return defValue;
-            }
-            var id = _resources.GetIdentifier(value, null, null);
-            return id == 0 ? defValue : id;
         }
 
         public void Recycle()

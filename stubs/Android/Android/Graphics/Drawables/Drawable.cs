@@ -7,15 +7,6 @@ namespace Android.Graphics.Drawables
 {
     public abstract class Drawable : Java.Lang.Object
     {
-        public virtual int IntrinsicWidth
-        {
-            get { return -1; }
-        }
-
-        public virtual int IntrinsicHeight
-        {
-            get { return -1; }
-        }
     }
 
     public class BitmapDrawable : Drawable
@@ -31,16 +22,6 @@ namespace Android.Graphics.Drawables
         }
 
         public Bitmap Bitmap { get; private set; }
-
-        public override int IntrinsicWidth
-        {
-            get { return Bitmap == null ? -1 : Bitmap.Width; }
-        }
-
-        public override int IntrinsicHeight
-        {
-            get { return Bitmap == null ? -1 : Bitmap.Height; }
-        }
     }
 
     public class ColorDrawable : Drawable
@@ -60,11 +41,6 @@ namespace Android.Graphics.Drawables
         public void AddState(int[] stateSet, Drawable drawable)
         {
             _states.Add(new KeyValuePair<int[], Drawable>(stateSet, drawable));
-        }
-
-        public int StateCount
-        {
-            get { return _states.Count; }
         }
     }
 

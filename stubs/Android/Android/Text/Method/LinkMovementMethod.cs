@@ -10,9 +10,5 @@ namespace Android.Text.Method
 
     public class LinkMovementMethod : Java.Lang.Object, IMovementMethod
     {
-        public static IMovementMethod Instance
-        {
-            get { return new LinkMovementMethod(); }
-        }
     }
 }

@@ -55,16 +55,6 @@ namespace Android.Support.V4.App
             return transaction.Add(this, tag).Commit();
         }
 
-        public void Dismiss()
-        {
-            DismissInternal();
-        }
-
-        public void DismissAllowingStateLoss()
-        {
-            DismissInternal();
-        }
-
         public virtual Dialog OnCreateDialog(Bundle savedInstanceState)
         {
             return new Dialog(Activity);

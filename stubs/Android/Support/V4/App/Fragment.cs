@@ -49,33 +49,16 @@ namespace Android.Support.V4.App
 
         public FragmentManager FragmentManager { get; internal set; }
 
-        public Bundle Arguments { get; set; }
-
         public string Tag { get; internal set; }
-
-        public int Id
-        {
-            get { return ContainerId; }
-        }
 
         public bool IsAdded
         {
             get { return Activity != null && Added; }
         }
 
-        public bool IsResumed
-        {
-            get { return State == FragmentState.Resumed; }
-        }
-
         public bool IsVisible
         {
             get { return IsAdded && View != null && View.Visibility == ViewStates.Visible; }
-        }
-
-        public Resources Resources
-        {
-            get { return Activity.Resources; }
         }
 
         public FragmentManager ChildFragmentManager
@@ -88,19 +71,9 @@ namespace Android.Support.V4.App
             get { return _childFragmentManager; }
         }
 
-        public string GetString(int resId)
-        {
-            return Resources.GetString(resId);
-        }
-
         public void StartActivity(Intent intent)
         {
             Activity.StartActivity(intent);
-        }
-
-        public void StartActivityForResult(Intent intent, int requestCode)
-        {
-            Activity.StartActivityForResult(intent, requestCode);
         }
 
         #region Lifecycle

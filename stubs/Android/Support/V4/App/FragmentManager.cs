@@ -61,11 +61,6 @@ namespace Android.Support.V4.App
             return _added.LastOrDefault(f => f.Tag == tag);
         }
 
-        public Fragment FindFragmentById(int id)
-        {
-            return _added.LastOrDefault(f => f.ContainerId == id);
-        }
-
         public bool ExecutePendingTransactions()
         {
             if (_executing || Activity == null || _state == Fragment.FragmentState.Initializing)
@@ -89,11 +84,6 @@ namespace Android.Support.V4.App
                 _executing = false;
             }
             return didSomething;
-        }
-
-        public void PopBackStack()
-        {
-            new Handler(Looper.MainLooper).Post(() => PopBackStackImmediate());
         }
 
         public bool PopBackStackImmediate()

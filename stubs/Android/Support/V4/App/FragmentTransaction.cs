@@ -42,24 +42,9 @@ namespace Android.Support.V4.App
 
         internal int Index { get; set; }
 
-        public bool IsEmpty
-        {
-            get { return Ops.Count == 0; }
-        }
-
         public FragmentTransaction Add(Fragment fragment, string tag)
         {
             return AddOp(Command.Add, 0, null, fragment, tag);
-        }
-
-        public FragmentTransaction Add(int containerViewId, Fragment fragment)
-        {
-            return AddOp(Command.Add, containerViewId, null, fragment, null);
-        }
-
-        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag)
-        {
-            return AddOp(Command.Add, containerViewId, null, fragment, tag);
         }
 
         /// <summary>Adds into a given container view (the pager adapters' pages).</summary>

@@ -64,14 +64,6 @@ namespace Android.Support.V4.View
             return 1f;
         }
 
-        public virtual void NotifyDataSetChanged()
-        {
-            foreach (var observer in _observers.ToArray())
-            {
-                observer.OnChanged();
-            }
-        }
-
         public virtual void RegisterDataSetObserver(DataSetObserver observer)
         {
             _observers.Add(observer);

@@ -16,7 +16,6 @@ namespace Android.Support.V4.View
     public class ViewPager : ViewGroup
     {
         public const int ScrollStateIdle = 0;
-        public const int ScrollStateDragging = 1;
         public const int ScrollStateSettling = 2;
 
         private readonly Dictionary<int, Java.Lang.Object> _items = new Dictionary<int, Java.Lang.Object>();
@@ -47,8 +46,6 @@ namespace Android.Support.V4.View
         public event EventHandler<PageSelectedEventArgs> PageSelected;
 
         public event EventHandler<PageScrollStateChangedEventArgs> PageScrollStateChanged;
-
-        public event EventHandler<PageScrolledEventArgs> PageScrolled;
 
         public int OffscreenPageLimit { get; set; }
 
@@ -127,10 +124,6 @@ namespace Android.Support.V4.View
             if (_populated)
             {
                 Populate();
-            }
-            if (PageScrolled != null)
-            {
-                PageScrolled(this, new PageScrolledEventArgs(item, 0f, 0));
             }
             if (smoothScroll)
             {
@@ -272,22 +265,6 @@ namespace Android.Support.V4.View
             }
 
             public int State { get; private set; }
-        }
-
-        public class PageScrolledEventArgs : EventArgs
-        {
-            public PageScrolledEventArgs(int position, float positionOffset, int positionOffsetPixels)
-            {
-                Position = position;
-                PositionOffset = positionOffset;
-                PositionOffsetPixels = positionOffsetPixels;
-            }
-
-            public int Position { get; private set; }
-
-            public float PositionOffset { get; private set; }
-
-            public int PositionOffsetPixels { get; private set; }
         }
     }
 }

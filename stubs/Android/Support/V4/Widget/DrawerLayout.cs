@@ -28,10 +28,6 @@ namespace Android.Support.V4.Widget
         {
         }
 
-        public event EventHandler<DrawerOpenedEventArgs> DrawerOpened;
-
-        public event EventHandler<DrawerClosedEventArgs> DrawerClosed;
-
         public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs)
         {
             return new LayoutParams(Context, attrs);
@@ -46,10 +42,7 @@ namespace Android.Support.V4.Widget
 
         public void OpenDrawer(Android.Views.View drawerView)
         {
-            if (_open.Add(drawerView) && DrawerOpened != null)
-            {
-                DrawerOpened(this, new DrawerOpenedEventArgs(drawerView));
-            }
+            _open.Add(drawerView);
         }
 
         public void OpenDrawer(int gravity)
@@ -63,10 +56,7 @@ namespace Android.Support.V4.Widget
 
         public void CloseDrawer(Android.Views.View drawerView)
         {
-            if (_open.Remove(drawerView) && DrawerClosed != null)
-            {
-                DrawerClosed(this, new DrawerClosedEventArgs(drawerView));
-            }
+            _open.Remove(drawerView);
         }
 
         public void CloseDrawer(int gravity)
@@ -113,11 +103,6 @@ namespace Android.Support.V4.Widget
 
         public new class LayoutParams : MarginLayoutParams
         {
-            public LayoutParams(int width, int height)
-                : base(width, height)
-            {
-            }
-
             public LayoutParams(Context context, IAttributeSet attrs)
                 : base(context, attrs)
             {
@@ -133,26 +118,6 @@ namespace Android.Support.V4.Widget
             }
 
             public int Gravity { get; set; }
-        }
-
-        public class DrawerOpenedEventArgs : EventArgs
-        {
-            public DrawerOpenedEventArgs(Android.Views.View drawerView)
-            {
-                DrawerView = drawerView;
-            }
-
-            public Android.Views.View DrawerView { get; private set; }
-        }
-
-        public class DrawerClosedEventArgs : EventArgs
-        {
-            public DrawerClosedEventArgs(Android.Views.View drawerView)
-            {
-                DrawerView = drawerView;
-            }
-
-            public Android.Views.View DrawerView { get; private set; }
         }
     }
 }

@@ -8,9 +8,7 @@ namespace Android.Support.V7.App
 {
     public class ActionBar : Java.Lang.Object
     {
-        public const int DisplayUseLogo = 1;
         public const int DisplayShowHome = 2;
-        public const int DisplayHomeAsUp = 4;
         public const int DisplayShowTitle = 8;
         public const int DisplayShowCustom = 16;
 
@@ -38,13 +36,6 @@ namespace Android.Support.V7.App
             set { _title = value; }
         }
 
-        public string Subtitle { get; set; }
-
-        public void SetTitle(int resId)
-        {
-            Title = _activity.Resources.GetString(resId);
-        }
-
         public void SetCustomView(Android.Views.View view)
         {
             CustomView = view;
@@ -53,11 +44,6 @@ namespace Android.Support.V7.App
         public void SetCustomView(int resId)
         {
             CustomView = LayoutInflater.From(_activity).Inflate(resId, null);
-        }
-
-        public void SetDisplayOptions(int options)
-        {
-            DisplayOptions = options;
         }
 
         public void SetDisplayOptions(int options, int mask)
@@ -80,41 +66,9 @@ namespace Android.Support.V7.App
             SetDisplayOptions(showHome ? DisplayShowHome : 0, DisplayShowHome);
         }
 
-        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp)
-        {
-            SetDisplayOptions(showHomeAsUp ? DisplayHomeAsUp : 0, DisplayHomeAsUp);
-        }
-
-        public void SetDisplayUseLogoEnabled(bool useLogo)
-        {
-            SetDisplayOptions(useLogo ? DisplayUseLogo : 0, DisplayUseLogo);
-        }
-
-        public void SetHomeButtonEnabled(bool enabled)
-        {
-        }
-
         public void SetBackgroundDrawable(Drawable d)
         {
             Background = d;
-        }
-
-        public void SetIcon(int resId)
-        {
-        }
-
-        public void SetLogo(int resId)
-        {
-        }
-
-        public void Show()
-        {
-            IsShowing = true;
-        }
-
-        public void Hide()
-        {
-            IsShowing = false;
         }
     }
 }

@@ -10,19 +10,6 @@ namespace Cirrious.CrossCore.Converters
         object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture);
     }
 
-    public abstract class MvxValueConverter : IMvxValueConverter
-    {
-        public virtual object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            throw new NotImplementedException();
-        }
-
-        public virtual object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            throw new NotImplementedException();
-        }
-    }
-
     public abstract class MvxValueConverter<TFrom, TTo> : IMvxValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)

@@ -1,5 +1,4 @@
 // Working replacement for MvvmCross 3's Json plugin (Cirrious.MvvmCross.Plugins.Json): the Newtonsoft.Json text serializer.
-using System;
 using Cirrious.CrossCore.Platform;
 using Newtonsoft.Json;
 
@@ -15,11 +14,6 @@ namespace Cirrious.MvvmCross.Plugins.Json
         public string SerializeObject(object toSerialise)
         {
             return JsonConvert.SerializeObject(toSerialise);
-        }
-
-        public object DeserializeObject(Type type, string inputText)
-        {
-            return JsonConvert.DeserializeObject(inputText, type);
         }
     }
 }

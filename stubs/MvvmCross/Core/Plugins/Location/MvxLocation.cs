@@ -12,8 +12,6 @@ namespace Cirrious.MvvmCross.Plugins.Location
         bool Started { get; }
 
         MvxGeoLocation CurrentLocation { get; }
-
-        MvxGeoLocation LastSeenLocation { get; }
     }
 
     public enum MvxLocationAccuracy
@@ -41,12 +39,6 @@ namespace Cirrious.MvvmCross.Plugins.Location
 
         public double? Altitude { get; set; }
 
-        public double? AltitudeAccuracy { get; set; }
-
-        public double? Heading { get; set; }
-
-        public double? HeadingAccuracy { get; set; }
-
         public double? Speed { get; set; }
     }
 
@@ -65,9 +57,7 @@ namespace Cirrious.MvvmCross.Plugins.Location
     public enum MvxLocationErrorCode
     {
         ServiceUnavailable,
-        PermissionDenied,
-        PositionUnavailable,
-        Timeout
+        PositionUnavailable
     }
 
     public class MvxLocationError

@@ -5,8 +5,6 @@ namespace Cirrious.MvvmCross.Plugins.WebBrowser
 {
     public class PluginLoader : IMvxPluginLoader
     {
-        public static readonly PluginLoader Instance = new PluginLoader();
-
         public void EnsureLoaded()
         {
             MvxPlatformPlugins.EnsureLoaded(typeof(PluginLoader));

@@ -14,8 +14,6 @@ namespace Cirrious.MvvmCross.Binding.BindingContext
     {
         object DataContext { get; set; }
 
-        void RegisterBinding(object target, IMvxUpdateableBinding binding);
-
         void ClearAllBindings();
     }
 

@@ -1,6 +1,5 @@
 // Working replacement for MvvmCross 3 (Cirrious.MvvmCross.Droid.Fragging.MvxFragmentActivity): MvxActivity on the support
 // library's FragmentActivity.
-using Android.Content;
 using Cirrious.MvvmCross.Binding.BindingContext;
 using Cirrious.MvvmCross.Binding.Droid.BindingContext;
 using Cirrious.MvvmCross.Droid.Views;
@@ -33,11 +32,6 @@ namespace Cirrious.MvvmCross.Droid.Fragging
         }
 
         public IMvxBindingContext BindingContext { get; set; }
-
-        public void MvxInternalStartActivityForResult(Intent intent, int requestCode)
-        {
-            base.StartActivityForResult(intent, requestCode);
-        }
 
         public override void SetContentView(int layoutResId)
         {

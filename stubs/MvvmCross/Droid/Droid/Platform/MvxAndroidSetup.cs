@@ -26,17 +26,10 @@ namespace Cirrious.MvvmCross.Droid.Platform
 {
     public abstract class MvxAndroidSetup
     {
-        private readonly Context _applicationContext;
         private IMvxApplication _application;
 
         protected MvxAndroidSetup(Context applicationContext)
         {
-            _applicationContext = applicationContext;
-        }
-
-        protected Context ApplicationContext
-        {
-            get { return _applicationContext; }
         }
 
         public virtual void Initialize()
@@ -179,11 +172,6 @@ namespace Cirrious.MvvmCross.Droid.Platform
     /// <summary>The default trace: lines on the debug output.</summary>
     public class MvxDebugTrace : IMvxTrace
     {
-        public void Trace(MvxTraceLevel level, string tag, Func<string> message)
-        {
-            Trace(level, tag, message());
-        }
-
         public void Trace(MvxTraceLevel level, string tag, string message)
         {
             System.Diagnostics.Debug.WriteLine(tag + ": " + level + ": " + message);

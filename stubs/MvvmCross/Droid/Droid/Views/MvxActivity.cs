@@ -1,6 +1,5 @@
 // Working replacement for MvvmCross 3 (Cirrious.MvvmCross.Droid.Views): the view contract of MvvmCross activities and the
 // plain MvxActivity, whose layouts are binding-inflated and whose view model comes from its intent (AddEventListeners).
-using Android.Content;
 using Cirrious.CrossCore.Droid.Views;
 using Cirrious.MvvmCross.Binding.BindingContext;
 using Cirrious.MvvmCross.Binding.Droid.BindingContext;
@@ -11,7 +10,6 @@ namespace Cirrious.MvvmCross.Droid.Views
 {
     public interface IMvxAndroidView : IMvxView, IMvxLayoutInflater, IMvxBindingContextOwner
     {
-        void MvxInternalStartActivityForResult(Intent intent, int requestCode);
     }
 
     public abstract class MvxActivity : MvxEventSourceActivity, IMvxAndroidView
@@ -39,11 +37,6 @@ namespace Cirrious.MvvmCross.Droid.Views
         }
 
         public IMvxBindingContext BindingContext { get; set; }
-
-        public void MvxInternalStartActivityForResult(Intent intent, int requestCode)
-        {
-            base.StartActivityForResult(intent, requestCode);
-        }
 
         public override void SetContentView(int layoutResId)
         {

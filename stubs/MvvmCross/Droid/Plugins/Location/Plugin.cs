@@ -28,8 +28,6 @@ namespace Cirrious.MvvmCross.Plugins.Location.Droid
 
         public MvxGeoLocation CurrentLocation { get; private set; }
 
-        public MvxGeoLocation LastSeenLocation { get; private set; }
-
         public void Start(MvxLocationOptions options, Action<MvxGeoLocation> success, Action<MvxLocationError> error)
         {
             if (Started)
@@ -72,7 +70,7 @@ namespace Cirrious.MvvmCross.Plugins.Location.Droid
             var geoLocation = new MvxGeoLocation { Timestamp = DateTimeOffset.Now };
             geoLocation.Coordinates.Latitude = location.Latitude;
             geoLocation.Coordinates.Longitude = location.Longitude;
-            CurrentLocation = LastSeenLocation = geoLocation;
+            CurrentLocation = geoLocation;
             _success(geoLocation);
         }
 

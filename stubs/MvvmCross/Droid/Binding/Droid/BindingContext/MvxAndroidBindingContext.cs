@@ -31,8 +31,6 @@ namespace Cirrious.MvvmCross.Binding.Droid.BindingContext
         IMvxLayoutInflater LayoutInflater { get; set; }
 
         View BindingInflate(int resourceId, ViewGroup viewGroup);
-
-        View BindingInflate(int resourceId, ViewGroup viewGroup, bool attachToRoot);
     }
 
     public class MvxAndroidBindingContext : MvxBindingContext, IMvxAndroidBindingContext

@@ -21,8 +21,6 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
         IEnumerable ItemsSource { get; set; }
 
         object GetRawItem(int position);
-
-        int GetPosition(object item);
     }
 
     public interface IMvxAdapterWithChangedEvent : IMvxAdapter
@@ -50,16 +48,6 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
             {
                 throw new InvalidOperationException("MvxAdapter can only be used within a Context which supports IMvxBindingActivity");
             }
-        }
-
-        protected Context Context
-        {
-            get { return _context; }
-        }
-
-        protected IMvxAndroidBindingContext BindingContext
-        {
-            get { return _bindingContext; }
         }
 
         public int ItemTemplateId { get; set; }
@@ -110,11 +98,6 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
         public virtual void NotifyDataSetChanged(NotifyCollectionChangedEventArgs e)
         {
             NotifyDataSetChanged();
-        }
-
-        public int GetPosition(object item)
-        {
-            return _itemsSource == null ? -1 : _itemsSource.GetPosition(item);
         }
 
         public object GetRawItem(int position)
@@ -172,11 +155,6 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
     {
         public MvxAdapterWithChangedEvent(Context context)
             : base(context)
-        {
-        }
-
-        public MvxAdapterWithChangedEvent(Context context, IMvxAndroidBindingContext bindingContext)
-            : base(context, bindingContext)
         {
         }
 

@@ -50,12 +50,6 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
             set { Adapter.ItemsSource = value; }
         }
 
-        public int ItemTemplateId
-        {
-            get { return Adapter.ItemTemplateId; }
-            set { Adapter.ItemTemplateId = value; }
-        }
-
         private void AdapterOnDataSetChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             RemoveAllViews();

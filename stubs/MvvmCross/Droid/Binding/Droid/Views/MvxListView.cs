@@ -49,12 +49,6 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
             set { Adapter.ItemsSource = value; }
         }
 
-        public int ItemTemplateId
-        {
-            get { return Adapter.ItemTemplateId; }
-            set { Adapter.ItemTemplateId = value; }
-        }
-
         public new ICommand ItemClick { get; set; }
 
         private void OnItemClick(object sender, ItemClickEventArgs e)

@@ -12,27 +12,7 @@ namespace Cirrious.CrossCore.Droid.Views
     {
         event EventHandler<MvxValueEventArgs<Bundle>> CreateWillBeCalled;
 
-        event EventHandler<MvxValueEventArgs<Bundle>> CreateCalled;
-
         event EventHandler DestroyCalled;
-
-        event EventHandler<MvxValueEventArgs<Intent>> NewIntentCalled;
-
-        event EventHandler ResumeCalled;
-
-        event EventHandler PauseCalled;
-
-        event EventHandler StartCalled;
-
-        event EventHandler RestartCalled;
-
-        event EventHandler StopCalled;
-
-        event EventHandler<MvxValueEventArgs<Bundle>> SaveInstanceStateCalled;
-
-        event EventHandler<MvxValueEventArgs<MvxStartActivityForResultParameters>> StartActivityForResultCalled;
-
-        event EventHandler<MvxValueEventArgs<MvxActivityResultParameters>> ActivityResultCalled;
     }
 
     public class MvxStartActivityForResultParameters
