@@ -1,8 +1,8 @@
 // Part of the plain stand-in for an Android device: what its screen shows, as text. The top activity and its
 // fragment or dialog by class name, the action bar's title (or its custom view's texts), then each visible view that
-// has an id, in layout order, with its text or state; lists with their rows' texts indented (a row with a ticked
-// check box marked checked, a row whose content is hidden left out); then each intent sent
-// to another app, each toast and each crash since the last print. Also finds a view on screen by its id name.
+// has an id, in layout order, with its text or state; lists with their shown rows' texts indented (a row with a ticked
+// check box marked checked, a row whose content is hidden left out), each followed by the ids of the views in it that
+// take a tap of their own; then each intent sent to another app, each toast and each crash since the last print. Also finds a view on screen by its id name.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -137,7 +137,8 @@ namespace Device
                     }
                     text.Append(' ', indent * 2 + 2).Append('[').Append(i).Append("] ").Append(string.Join(" ", Texts(list.GetChildAt(i)).Select(Quote)));
                     text.Append(Checked(list.GetChildAt(i)) ? " checked" : string.Empty);
-                    text.AppendLine(adapter != null && i < adapter.Count && !adapter.IsEnabled(i) ? " (disabled)" : string.Empty);
+                    text.Append(adapter != null && i < adapter.Count && !adapter.IsEnabled(i) ? " (disabled)" : string.Empty);
+                    text.AppendLine(string.Concat(Tappable(list.GetChildAt(i)).Select(v => " #" + IdName(v))));
                 }
                 return;
             }
@@ -191,7 +192,7 @@ namespace Device
             }
             if (view is AdapterView)
             {
-                parts.Add(((AdapterView)view).ChildCount + " rows");
+                parts.Add(Children(view).Count(Shows) + " rows");
             }
             if (view is CompoundButton && ((CompoundButton)view).Checked)
             {
@@ -260,6 +261,17 @@ namespace Device
                 return false;
             }
             return (view is CompoundButton && ((CompoundButton)view).Checked) || Children(view).Any(Checked);
+        }
+
+        /// <summary>The views in a row (nested lists' rows included) that have an id and take a tap of their own, in layout order.</summary>
+        private static IEnumerable<View> Tappable(View view)
+        {
+            if (view == null || view.Visibility != ViewStates.Visible)
+            {
+                return Enumerable.Empty<View>();
+            }
+            var own = view.HasOnClickListeners && IdName(view) != null ? new[] { view } : Enumerable.Empty<View>();
+            return own.Concat(Children(view).SelectMany(Tappable));
         }
 
         private static string Quote(string text)

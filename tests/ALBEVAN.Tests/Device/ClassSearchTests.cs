@@ -22,9 +22,10 @@ namespace ALBEVAN.Tests.Device
             {
                 var screen = OpenCustomFilter(device);
                 Assert.Contains("fragment: CustomFilterView", screen);
-                Assert.Contains("[0] \"Location\" \"Eden Prairie\"", screen);
-                Assert.Contains("[1] \"Filter by\" \"Instructor\"", screen);
-                Assert.Contains("[2] \"Time Period\"", screen);
+                // Each filter opens through its own plus button; the only club has no remove button.
+                Assert.Contains("[0] \"Location\" \"Eden Prairie\" #plus_button\n", screen);
+                Assert.Contains("[1] \"Filter by\" \"Instructor\" #plus_button\n", screen);
+                Assert.Contains("[2] \"Time Period\" #plus_button\n", screen);
                 Assert.DoesNotContain("Class Type", screen);
                 Assert.Contains("#two_buttons_right_button ButtonX \"View Classes (7)\"", screen);
 
@@ -161,7 +162,7 @@ namespace ALBEVAN.Tests.Device
 
                 // The time period's remove button is the only one shown (the single club keeps its place).
                 screen = device.Send("tap remove_button 0");
-                Assert.Contains("[2] \"Time Period\"\n", screen + "\n");
+                Assert.Contains("[2] \"Time Period\" #plus_button\n", screen);
                 Assert.Contains("\"View Classes (7)\"", screen);
             }
         }
@@ -280,7 +281,7 @@ namespace ALBEVAN.Tests.Device
                 device.Send("item filter_listview 5");
 
                 screen = device.Send("tap two_buttons_right_button");
-                Assert.Contains("[0] \"Location\" \"Eden Prairie\" \"Highland Park\" \"Plymouth\"", screen);
+                Assert.Contains("[0] \"Location\" \"Eden Prairie\" \"Highland Park\" \"Plymouth\" #plus_button #remove_button #remove_button #remove_button\n", screen);
                 Assert.Contains("\"View Classes (14)\"", screen);
 
                 Assert.Contains("[0] \"Location\" \"Highland Park\" \"Plymouth\"", device.Send("tap remove_button 0"));
@@ -307,19 +308,21 @@ namespace ALBEVAN.Tests.Device
                 Assert.DoesNotContain("Sofia", screen);
 
                 // A name is matched from its start only; clearing the search shows all again.
-                Assert.DoesNotContain("\"Maya L.\"", device.Send("type search_text L."));
+                screen = device.Send("type search_text L.");
+                Assert.Contains("#filter_listview MvxListView 0 rows", screen);
+                Assert.DoesNotContain("\"Maya L.\"", screen);
                 Assert.Contains("[3] \"Maya L.\" \"(2)\"", device.Send("tap cancel_image"));
 
                 // Cancel keeps the search as it was.
                 device.Send("item filter_listview 3");
-                Assert.Contains("[1] \"Filter by\" \"Instructor\"\n", device.Send("tap two_buttons_left_button") + "\n");
+                Assert.Contains("[1] \"Filter by\" \"Instructor\" #plus_button\n", device.Send("tap two_buttons_left_button"));
 
                 // Skip leaves the other clubs out.
                 device.Send("tap plus_button 1");
                 device.Send("item filter_listview 3");
                 Assert.Contains("fragment: InstructorLocationsView", device.Send("tap two_buttons_right_button"));
                 screen = device.Send("tap two_buttons_left_button");
-                Assert.Contains("[0] \"Location\" \"Eden Prairie\"\n", screen);
+                Assert.Contains("[0] \"Location\" \"Eden Prairie\" #plus_button\n", screen);
                 Assert.Contains("[1] \"Filter by\" \"Instructor\" \"Maya L.\"", screen);
                 Assert.Contains("\"View Classes (2)\"", screen);
 
@@ -328,7 +331,7 @@ namespace ALBEVAN.Tests.Device
                 device.Send("tap button_do_not_allow");
                 device.Send("item filter_listview 1");
                 device.Send("item filter_listview 3");
-                Assert.Contains("[0] \"Location\" \"Scottsdale\"\n", device.Send("tap two_buttons_right_button"));
+                Assert.Contains("[0] \"Location\" \"Scottsdale\" #plus_button\n", device.Send("tap two_buttons_right_button"));
                 screen = device.Send("tap plus_button 1");
                 AssertLines(screen, "[1] \"Lucas M.\" \"(1)\"");
                 device.Send("item filter_listview 1");
