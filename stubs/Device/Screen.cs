@@ -2,7 +2,8 @@
 // fragment or dialog by class name, the action bar's title (or its custom view's texts), then each visible view that
 // has an id, in layout order, with its text or state; lists with their shown rows' texts indented (a row with a ticked
 // check box marked checked, a row whose content is hidden left out), each followed by the ids of the views in it that
-// take a tap of their own; then each intent sent to another app, each toast and each crash since the last print. Also finds a view on screen by its id name.
+// take a tap of their own; then each intent sent to another app, each toast and each crash since the last print. Also
+// finds a view on screen by its id name.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -138,7 +139,9 @@ namespace Device
                     text.Append(' ', indent * 2 + 2).Append('[').Append(i).Append("] ").Append(string.Join(" ", Texts(list.GetChildAt(i)).Select(Quote)));
                     text.Append(Checked(list.GetChildAt(i)) ? " checked" : string.Empty);
                     text.Append(adapter != null && i < adapter.Count && !adapter.IsEnabled(i) ? " (disabled)" : string.Empty);
-                    text.AppendLine(string.Concat(Tappable(list.GetChildAt(i)).Select(v => " #" + IdName(v))));
+                    // The views in the row (nested lists' rows included) that have an id and take a tap of their own.
+                    var taps = Shown(list.GetChildAt(i)).Where(v => v.HasOnClickListeners).Select(IdName).Where(n => n != null);
+                    text.AppendLine(string.Concat(taps.Select(n => " #" + n)));
                 }
                 return;
             }
@@ -263,17 +266,6 @@ namespace Device
             return (view is CompoundButton && ((CompoundButton)view).Checked) || Children(view).Any(Checked);
         }
 
-        /// <summary>The views in a row (nested lists' rows included) that have an id and take a tap of their own, in layout order.</summary>
-        private static IEnumerable<View> Tappable(View view)
-        {
-            if (view == null || view.Visibility != ViewStates.Visible)
-            {
-                return Enumerable.Empty<View>();
-            }
-            var own = view.HasOnClickListeners && IdName(view) != null ? new[] { view } : Enumerable.Empty<View>();
-            return own.Concat(Children(view).SelectMany(Tappable));
-        }
-
         private static string Quote(string text)
         {
             return "\"" + (text ?? string.Empty).Replace("\r", string.Empty).Replace("\n", "\\n") + "\"";
@@ -314,19 +306,22 @@ namespace Device
 
         private static IEnumerable<View> FindAll(View view, string idName)
         {
+            return Shown(view).Where(v => IdName(v) == idName);
+        }
+
+        /// <summary>The view and the views in it that are shown, in layout order.</summary>
+        private static IEnumerable<View> Shown(View view)
+        {
             if (view == null || view.Visibility != ViewStates.Visible)
             {
                 yield break;
             }
-            if (IdName(view) == idName)
-            {
-                yield return view;
-            }
+            yield return view;
             foreach (var child in Children(view))
             {
-                foreach (var found in FindAll(child, idName))
+                foreach (var shown in Shown(child))
                 {
-                    yield return found;
+                    yield return shown;
                 }
             }
         }
