@@ -171,9 +171,9 @@ namespace Device
                         {
                             throw new InvalidOperationException("#" + parts[1] + " is not a list");
                         }
-                        if (position < 0 || position >= list.ChildCount)
+                        if (position < 0 || position >= list.ChildCount || !Screen.Shows(list.GetChildAt(position)))
                         {
-                            throw new InvalidOperationException("#" + parts[1] + " has no row " + position);
+                            throw new InvalidOperationException("#" + parts[1] + " shows no row " + position);
                         }
                         var adapter = list is AbsListView ? ((AbsListView)list).Adapter : null;
                         if (adapter == null || adapter.IsEnabled(position))

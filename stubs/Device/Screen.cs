@@ -249,7 +249,7 @@ namespace Device
         }
 
         /// <summary>Whether a row shows anything: a row whose content is all hidden (a filtered-out item) takes no room.</summary>
-        private static bool Shows(View row)
+        internal static bool Shows(View row)
         {
             var group = row as ViewGroup;
             return row != null && row.Visibility == ViewStates.Visible
