@@ -1,6 +1,7 @@
 // Stands in for the clubs' web API (not served here): an HTTP server on 127.0.0.1 that answers every URL the app's
 // ApiService builds (login, member lookup, user, user info, clubs, reservation and product searches, interests, the media feed) and
-// the feedback form page, each answer computed from the data file (ClubData) beside it.
+// the feedback form page, each answer computed from the data file (ClubData) beside it; the feed's still images are a
+// blank placeholder (VideoStill.jpg).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -115,7 +116,7 @@ namespace ApiServer
         {
             int status = 200;
             string contentType = "application/json; charset=utf-8";
-            string body;
+            object body;
             try
             {
                 body = Answer(context.Request, ref status, ref contentType);
@@ -128,7 +129,7 @@ namespace ApiServer
 
             try
             {
-                var bytes = Encoding.UTF8.GetBytes(body);
+                var bytes = body as byte[] ?? Encoding.UTF8.GetBytes((string)body);
                 context.Response.StatusCode = status;
                 context.Response.ContentType = contentType;
                 context.Response.ContentLength64 = bytes.Length;
@@ -143,7 +144,7 @@ namespace ApiServer
 
         #region Routes
 
-        private string Answer(HttpListenerRequest request, ref int status, ref string contentType)
+        private object Answer(HttpListenerRequest request, ref int status, ref string contentType)
         {
             var query = request.QueryString;
             string ssoid = query["ssoid"] ?? request.Headers["X-ALBEVAN-SSOID"];
@@ -184,6 +185,12 @@ namespace ApiServer
                     contentType = "text/html; charset=utf-8";
                     return FeedbackForm(query);
                 default:
+                    if (_data.media.Any(m => new Uri(m.image_url).AbsolutePath == request.Url.AbsolutePath))
+                    {
+                        contentType = "image/jpeg";
+                        return File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(typeof(ClubApiServer).Assembly.Location), "VideoStill.jpg"));
+                    }
+
                     status = 404;
                     return Json(new { status = 404, message = "Not found: " + request.Url.AbsolutePath });
             }

@@ -122,6 +122,7 @@ namespace ALBEVAN.Tests.Device
                 Assert.Contains("#class_name TextViewX \"Hot Flow\"", screen);
                 Assert.DoesNotContain("#cancel_text", screen);
                 Assert.Contains("#video RelativeLayout \"Class Preview\"", screen);
+                Assert.Contains("#image_for_video ImageView (image 1x1)", screen);
                 Assert.Equal(0, device.Quit());
             }
         }
