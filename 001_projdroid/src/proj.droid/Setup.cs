@@ -159,10 +159,10 @@ namespace ALBEVAN.GroupFitness.Droid
             {
                 dataManager.TrackState(AnalyticsCategory.UnhandledException.Display(),
                                     String.Empty,
-                                    unhandledExceptionEventArgs.ToString());
+                                    unhandledExceptionEventArgs.ExceptionObject.ToString());
             }
 
-            throw new Exception(unhandledExceptionEventArgs.ToString());
+            throw new Exception(unhandledExceptionEventArgs.ExceptionObject.ToString(), unhandledExceptionEventArgs.ExceptionObject as Exception);
         }
     }
 }
