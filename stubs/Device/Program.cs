@@ -2,7 +2,7 @@
 // it starts the clubs' web API stand-in unless given --api URL, points the app's server settings at it, launches the
 // manifest's MAIN/LAUNCHER activity through the Android stand-in, prints the screen once the app is idle, then reads
 // one command a line from standard input and prints the screen after each.
-// Usage: dotnet run --project stubs/Device [-- --api URL]
+// Usage: dotnet run --project stubs/Device [-- --api URL] [--locale NAME] (the phone's language and region; default en-US)
 // Commands: screen | tap ID | type ID TEXT | item ID N (a list's row or a pager's page) | swipe ID [N] | back | scan CODE | location LAT LONG | location on|off | wait MS | quit
 using System;
 using System.Globalization;
@@ -39,11 +39,16 @@ namespace Device
         public static int Run(string[] args, TextReader input, TextWriter output)
         {
             string api = null;
+            var locale = "en-US";
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--api" && i + 1 < args.Length)
                 {
                     api = args[++i].TrimEnd('/');
+                }
+                else if (args[i] == "--locale" && i + 1 < args.Length)
+                {
+                    locale = args[++i];
                 }
             }
 
@@ -63,8 +68,8 @@ namespace Device
                 AppSettings.FormStackUrl = api;
                 WebRequest.RegisterPrefix(MediaHost.Prefix, new MediaHost(api));
 
-                // The phone's language and region: English (United States), whatever the terminal's locale.
-                CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
+                // The phone's language and region: English (United States) unless --locale names another, whatever the terminal's locale.
+                CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo(locale);
 
                 // The app's documents folder, which a device always has (.NET names it only when it exists).
                 Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments, Environment.SpecialFolderOption.DoNotVerify));

@@ -2,8 +2,8 @@
 // fragment or dialog by class name, the action bar's title (or its custom view's texts), then each visible view that
 // has an id, in layout order, with its text or state; lists with their shown rows' texts indented (a row with a ticked
 // check box marked checked, a row whose content is hidden left out), each followed by the ids of the views in it that
-// take a tap of their own; then each intent sent to another app, each toast and each crash since the last print. Also
-// finds a view on screen by its id name.
+// take a tap of their own; then each intent sent to another app (a calendar event's with its start and end as the
+// calendar reads them), each toast and each crash since the last print. Also finds a view on screen by its id name.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -224,7 +224,17 @@ namespace Device
             {
                 parts.Add(Quote(extra));
             }
+            if (intent.Type == "vnd.android.cursor.item/event")
+            {
+                // The event's start and end as the calendar app reads them: milliseconds as long extras.
+                parts.Add(EventTime(intent.GetLongExtra("beginTime", -1)) + " - " + EventTime(intent.GetLongExtra("endTime", -1)));
+            }
             return string.Join(" ", parts);
+        }
+
+        private static string EventTime(long millis)
+        {
+            return millis == -1 ? "(none)" : DateTimeOffset.FromUnixTimeMilliseconds(millis).ToLocalTime().ToString("yyyy-MM-dd HH:mm", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>The texts a view shows (its own or its children's), as a person reads them.</summary>

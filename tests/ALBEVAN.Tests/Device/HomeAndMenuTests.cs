@@ -141,6 +141,13 @@ namespace ALBEVAN.Tests.Device
 
                 Assert.Contains("intent: android.intent.action.DIAL tel:952-555-0101", device.Send("tap button_call"));
                 Assert.Contains("intent: android.intent.action.VIEW http://maps.google.com/maps?q=loc:44.8547,-93.4708", device.Send("tap location_layout"));
+
+                // On a phone set to German the map still gets the coordinates as numbers with a point.
+                Assert.Equal(0, device.Quit());
+                device.Start("--locale", "de-DE");
+                device.Send("tap image_hamburger");
+                device.Send("item left_drawer 6");
+                Assert.Contains("intent: android.intent.action.VIEW http://maps.google.com/maps?q=loc:44.8547,-93.4708", device.Send("tap location_layout"));
             }
         }
 

@@ -186,7 +186,9 @@ namespace ALBEVAN.Tests.Device
                 Assert.Contains("#video RelativeLayout \"Class Preview\"", screen);
 
                 Assert.EndsWith("intent: android.intent.action.DIAL tel:952-555-0101", device.Send("tap button_call"));
-                Assert.EndsWith("intent: android.intent.action.EDIT vnd.android.cursor.item/event", device.Send("tap calendar_button"));
+                // The calendar gets the class's start and end.
+                var monday = Sunday.AddDays(1).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                Assert.EndsWith("intent: android.intent.action.EDIT vnd.android.cursor.item/event " + monday + " 06:00 - " + monday + " 07:00", device.Send("tap calendar_button"));
                 Assert.EndsWith("intent: android.intent.action.VIEW http://maps.google.com/maps?q=loc:44.8547,-93.4708", device.Send("tap location"));
                 Assert.EndsWith("intent: android.intent.action.VIEW https://media.example/videos/yoga/vinyasa-flow.m3u8 video/*", device.Send("tap video"));
 
@@ -205,6 +207,19 @@ namespace ALBEVAN.Tests.Device
                 Assert.Contains("#class_name TextViewX \"Hatha Yoga\"", screen);
                 Assert.Contains("#time TextView \"6:00 - 7:15 pm\\n", screen.Replace('\u202f', ' '));
                 Assert.DoesNotContain("#video", screen);
+                Assert.Equal(0, device.Quit());
+            }
+        }
+
+        [Fact]
+        public void OnAPhoneSetToGermanTheMapStillGetsTheClubsCoordinates()
+        {
+            using (var device = new DeviceDriver())
+            {
+                OpenResults(device, "--locale", "de-DE");
+                device.Send("tap date 1");
+                Assert.Contains("fragment: ClassDetailsView", device.Send("item class_list_view 1"));
+                Assert.EndsWith("intent: android.intent.action.VIEW http://maps.google.com/maps?q=loc:44.8547,-93.4708", device.Send("tap location"));
                 Assert.Equal(0, device.Quit());
             }
         }

@@ -74,6 +74,12 @@ namespace ALBEVAN.Common.Droid
 			savedFilters.ViewTreeObserver.AddOnGlobalLayoutListener(this);
 		}
 
+		public override void OnDestroyView()
+		{
+			View.FindViewById<BindableLinearLayout>(Resource.Id.savedFilters).ViewTreeObserver.RemoveOnGlobalLayoutListener(this);
+			base.OnDestroyView();
+		}
+
 		bool _overlayShowed;
 		
 		private DataManager _dataManager;

@@ -7,6 +7,10 @@ namespace ALBEVAN.Common.Droid.Views
     /// </summary>
     public class WelcomeOverlayDialogFragment : CommonDialogFragment
     {
+        public WelcomeOverlayDialogFragment()
+        {
+        }
+
         public WelcomeOverlayDialogFragment(WelcomeOverlayViewModel viewModel, int resourceId)
             : base(viewModel, resourceId)
         {

@@ -125,7 +125,10 @@ namespace ALBEVAN.Common.Droid
 					rsum += r[yi];
 					gsum += g[yi];
 					bsum += b[yi];
-					r1 += w;
+					if (i < hm)
+					{
+						r1 += w;
+					}
 				}
 				yi = x;
 				for (y = 0; y < h; y++)

@@ -9,6 +9,7 @@ using ALBEVAN.Common.Core.ViewModels;
 using ALBEVAN.Common.Droid.Extentions;
 using ALBEVAN.Common.Droid.Helpers;
 using ALBEVAN.Common.Droid.Views;
+using ActionBar = Android.Support.V7.App.ActionBar;
 
 namespace ALBEVAN.Common.Droid.UI
 {

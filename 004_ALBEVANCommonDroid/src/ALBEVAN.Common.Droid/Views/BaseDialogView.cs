@@ -68,7 +68,7 @@ namespace ALBEVAN.Common.Droid.Views
             intent.PutExtra(COMMAND, (int)command);
             if (viewModelType != null)
             {
-                intent.PutExtra(VIEW_MODEL_TYPE, request.ViewModelType.AssemblyQualifiedName);
+                intent.PutExtra(VIEW_MODEL_TYPE, viewModelType.AssemblyQualifiedName);
             }
             context.StartActivity(intent);
         }

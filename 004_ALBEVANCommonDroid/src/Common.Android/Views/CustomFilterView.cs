@@ -42,10 +42,10 @@ namespace ALBEVAN.Common.Droid.Views {
             CustomFilterViewModel.UpdateView();
         }
 
-        public override void OnStop() {
+        public override void OnDestroyView() {
             ((CustomFilterViewModel)ViewModel).PropertyChanged -= OnPropertyChanged;
 
-            base.OnStop();
+            base.OnDestroyView();
         }
 
         private void OnPropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args) {

@@ -56,9 +56,10 @@ namespace ALBEVAN.Common.Droid.Views {
 				Task.Run(() => {
 					if(_anims.Count < prerenderCount + 1) {
 						for(int i = _anims.Count; i < _frameCount; i++) {
-							_anims.Add(StackBlur.GetBlurredBitmap(ApplicationContext, originalBitmap, _frameCount + 1 - i));
+							var blurred = StackBlur.GetBlurredBitmap(ApplicationContext, originalBitmap, _frameCount + 1 - i);
+							lock(_anims) _anims.Add(blurred);
 						}
-						_anims.Add(originalBitmap);
+						lock(_anims) _anims.Add(originalBitmap);
 					}
 				});
 
@@ -73,9 +74,11 @@ namespace ALBEVAN.Common.Droid.Views {
 					var value = (int)a.Animation.AnimatedValue;
 
 					if(value > lastSet) {
-						image.SetImageBitmap(_anims.Count > value ? _anims[value] : _anims[_anims.Count - 1]);
-						image.Invalidate();
-						lastSet = _anims.Count > value ? value : _anims.Count - 1;
+						lock(_anims) {
+							image.SetImageBitmap(_anims.Count > value ? _anims[value] : _anims[_anims.Count - 1]);
+							image.Invalidate();
+							lastSet = _anims.Count > value ? value : _anims.Count - 1;
+						}
 					}
 				};
 				anim.AnimationEnd += async (sender, e) => {

@@ -165,6 +165,11 @@ namespace Android.Content
             return _extras == null ? defaultValue : _extras.GetInt(name, defaultValue);
         }
 
+        public long GetLongExtra(string name, long defaultValue)
+        {
+            return _extras == null ? defaultValue : _extras.GetLong(name, defaultValue);
+        }
+
         public override string ToString()
         {
             var parts = new List<string>();

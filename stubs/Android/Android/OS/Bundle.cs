@@ -70,6 +70,12 @@ namespace Android.OS
             _values[key] = value;
         }
 
+        public long GetLong(string key, long defaultValue)
+        {
+            var value = Get(key);
+            return value is long ? (long)value : defaultValue;
+        }
+
         public void PutDouble(string key, double value)
         {
             _values[key] = value;

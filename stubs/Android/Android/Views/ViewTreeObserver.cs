@@ -16,6 +16,11 @@ namespace Android.Views
             RequestGlobalLayout();
         }
 
+        public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener listener)
+        {
+            _listeners.Remove(listener);
+        }
+
         /// <summary>Tells the listeners on the UI thread, as a layout pass does.</summary>
         public void RequestGlobalLayout()
         {

@@ -22,8 +22,11 @@ namespace ALBEVAN.Common.Droid.UI.Controls
             var attr = Context.ObtainStyledAttributes(attrs, Resource.Styleable.LayoutX);
             var roundedCornerString = attr.GetString(Resource.Styleable.LayoutX_round_corners);
             _roundedCorners = LayoutHelper.GetCornerRadii(roundedCornerString);
+            attr.Recycle();
 
-            this.ApplyStyle(this.Context.ObtainStyledAttributes(attrs, Resource.Styleable.XStyled));
+            var styledAttrs = this.Context.ObtainStyledAttributes(attrs, Resource.Styleable.XStyled);
+            this.ApplyStyle(styledAttrs);
+            styledAttrs.Recycle();
             this.Click += (sender, args) =>
             {
                 if (this.ClickCommand != null && this.DataContext != null)

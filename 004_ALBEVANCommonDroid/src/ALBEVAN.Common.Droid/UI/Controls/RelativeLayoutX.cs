@@ -34,7 +34,9 @@ namespace ALBEVAN.Common.Droid.UI.Controls
             if (IsInEditMode)
                 return;
 
-            ApplyStyle(Context.ObtainStyledAttributes(attrs, Resource.Styleable.XStyled));
+            var styledAttrs = Context.ObtainStyledAttributes(attrs, Resource.Styleable.XStyled);
+            ApplyStyle(styledAttrs);
+            styledAttrs.Recycle();
         }
 
         public RelativeLayoutX(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)

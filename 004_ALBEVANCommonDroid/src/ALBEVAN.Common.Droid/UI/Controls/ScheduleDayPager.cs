@@ -68,6 +68,7 @@ namespace ALBEVAN.Common.Droid.UI.Controls
             switch (e.Position)
             {
                 case 0:
+                case 1:
                 case 2:
                     _pageChange = e.Position;
                     break;

@@ -39,7 +39,9 @@ namespace ALBEVAN.Common.Droid.UI.Controls
             // So we need to check if it's the case or not
             if (IsInEditMode) return;
 
-            ApplyStyle(Context.ObtainStyledAttributes(attrs, Resource.Styleable.XStyled));
+            var xStyledAttrs = Context.ObtainStyledAttributes(attrs, Resource.Styleable.XStyled);
+            ApplyStyle(xStyledAttrs);
+            xStyledAttrs.Recycle();
 
             TypedArray styledAttrs = Context.ObtainStyledAttributes(attrs, Resource.Styleable.TextViewX);
 
@@ -171,25 +173,21 @@ namespace ALBEVAN.Common.Droid.UI.Controls
         {
             try
             {
-                var span = new PartialClickableSpan();
-                span.Click += (view) =>
-                {
-                    if (ClickPartialCommand != null)
-                        ClickPartialCommand.Execute(TextFormatted);
-                };
+                var text = Text;
                 var prevIndex = 0;
                 var dictionaryHref = new System.Collections.Generic.Dictionary<int, int>();
                 // Search all <a></a> tags in the text.
                 // Put the indexes (start and end) in a dictionary.
-                while (Text.Length > prevIndex && prevIndex != -1)
+                while (text.Length > prevIndex && prevIndex != -1)
                 {
-                    var start = Text.IndexOf("<a>", prevIndex);
+                    var start = text.IndexOf("<a>", prevIndex);
                     var end = -1;
                     if (start != -1)
                     {
-                        Text = Text.Remove(start, 3);
-                        end = Text.IndexOf("</a>", start);
-                        Text = Text.Remove(end, 4);
+                        text = text.Remove(start, 3);
+                        end = text.IndexOf("</a>", start);
+                        if (end != -1)
+                            text = text.Remove(end, 4);
                     }
                     prevIndex = end;
                     if (start != -1 &&
@@ -201,9 +199,15 @@ namespace ALBEVAN.Common.Droid.UI.Controls
 
                 if (dictionaryHref.Count > 0)
                 {
-                    var spanText = new SpannableString(Text);
+                    var spanText = new SpannableString(text);
                     foreach (var value in dictionaryHref)
                     {
+                        var span = new PartialClickableSpan();
+                        span.Click += (view) =>
+                        {
+                            if (ClickPartialCommand != null)
+                                ClickPartialCommand.Execute(TextFormatted);
+                        };
                         spanText.SetSpan(span, value.Key, value.Value, SpanTypes.ExclusiveExclusive);
                     }
                     TextFormatted = spanText;

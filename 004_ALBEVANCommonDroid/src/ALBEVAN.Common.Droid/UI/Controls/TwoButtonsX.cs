@@ -13,7 +13,7 @@ namespace ALBEVAN.Common.Droid.UI.Controls
     public class TwoButtonsX : FrameLayout
     {
         public TwoButtonsX(Context context)
-            : base (context)
+            : this (context, null)
         {
 
         }
@@ -128,6 +128,8 @@ namespace ALBEVAN.Common.Droid.UI.Controls
 
 
             styledAttrs.Recycle();
+            iconsStyle.Recycle();
+            visibilityAttrs.Recycle();
 
             this.AddView(view);
         }

@@ -90,6 +90,7 @@ namespace ALBEVAN.Common.Droid.Adapters
             switch (e.Position)
             {
                 case 0:
+                case 1:
                 case 2:
                     _pageChange = e.Position;
                     break;

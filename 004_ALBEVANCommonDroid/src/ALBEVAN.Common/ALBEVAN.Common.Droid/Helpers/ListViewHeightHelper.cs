@@ -14,6 +14,7 @@ namespace ALBEVAN.Common.Droid.Helpers
 
             var totalHeight = listView.PaddingTop + listView.PaddingBottom;
             var numberOfItems = listAdapter.Count;
+            var maxHeight = maxHeightInDp * listView.Context.Resources.DisplayMetrics.Density;
 
             for (int itemPos = 0; itemPos < numberOfItems; itemPos++)
             {
@@ -27,8 +28,9 @@ namespace ALBEVAN.Common.Droid.Helpers
 
                 listItem.Measure(0, 0);
                 totalHeight += listItem.MeasuredHeight;
-                if (totalHeight >= maxHeightInDp && maxHeightInDp != 0)
+                if (totalHeight >= maxHeight && maxHeightInDp != 0)
                 {
+                    numberOfItems = itemPos + 1;
                     break;
                 }
             }

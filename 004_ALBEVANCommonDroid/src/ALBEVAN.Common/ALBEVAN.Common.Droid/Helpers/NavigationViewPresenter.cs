@@ -90,8 +90,8 @@ namespace ALBEVAN.Common.Droid.Helpers
             {
                 if (((MvxClosePresentationHint)hint).ViewModelToClose.GetType().GetInterfaces().Contains(typeof(ISecondaryNavigation)))
                 {
-                    SlideMenuView.ChangePresentation(this.Activity,
-                                                     BaseNavigationRootView.CommandType.Pop);
+                    BaseNavigationRootView.ChangePresentation(this.Activity,
+                                                              BaseNavigationRootView.CommandType.Pop);
                 }
                 else if (((MvxClosePresentationHint)hint).ViewModelToClose.GetType().GetInterfaces().Contains(typeof(IMenueNavigation)))
                 {

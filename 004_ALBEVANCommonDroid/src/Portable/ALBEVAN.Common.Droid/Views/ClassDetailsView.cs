@@ -106,7 +106,7 @@ namespace ALBEVAN.Common.Droid.Views
 
             var intent = new Intent(
                    Intent.ActionView,
-                   Uri.Parse(string.Format("http://maps.google.com/maps?q=loc:{0},{1}", ClassDetailsViewModel.CurrentClass.Club.Latitude, ClassDetailsViewModel.CurrentClass.Club.Longitude)));
+                   Uri.Parse(string.Format(System.Globalization.CultureInfo.InvariantCulture, "http://maps.google.com/maps?q=loc:{0},{1}", ClassDetailsViewModel.CurrentClass.Club.Latitude, ClassDetailsViewModel.CurrentClass.Club.Longitude)));
             this.StartActivity(intent);
         }
 
@@ -132,7 +132,7 @@ namespace ALBEVAN.Common.Droid.Views
                 var beginTime = Calendar.Instance;
                 var start = ClassDetailsViewModel.CalendarStartDateTime;
                 beginTime.Set(start.Year, start.Month - 1, start.Day, start.Hour, start.Minute, start.Second);
-                var duration = (ClassDetailsViewModel.CalendarEndDateTime - start).TotalMilliseconds;
+                var duration = (long)(ClassDetailsViewModel.CalendarEndDateTime - start).TotalMilliseconds;
                 var calendarIntent = new Intent(Intent.ActionEdit); 
                 calendarIntent.SetType("vnd.android.cursor.item/event"); 
                 calendarIntent.PutExtra("beginTime", beginTime.TimeInMillis);

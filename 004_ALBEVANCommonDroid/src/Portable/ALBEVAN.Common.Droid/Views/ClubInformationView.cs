@@ -14,6 +14,7 @@ using ALBEVAN.Common.Core;
 using ALBEVAN.Common.Core.Enums;
 using ALBEVAN.Common.Core.Services;
 using Cirrious.CrossCore;
+using System.Globalization;
 
 namespace ALBEVAN.Common.Droid.Views
 {
@@ -65,7 +66,7 @@ namespace ALBEVAN.Common.Droid.Views
 
             var intent = new Intent(
                    Intent.ActionView,
-                   Uri.Parse(string.Format("http://maps.google.com/maps?q=loc:{0},{1}", ClubInformationViewModel.Latitude, ClubInformationViewModel.Longitude)));
+                   Uri.Parse(string.Format(CultureInfo.InvariantCulture, "http://maps.google.com/maps?q=loc:{0},{1}", ClubInformationViewModel.Latitude, ClubInformationViewModel.Longitude)));
             this.StartActivity(intent);
         }
     }

@@ -13,7 +13,12 @@ namespace ALBEVAN.Common.Droid.Views
 {
     public class CommonDialogFragment : MvxDialogFragment, IDialogInterfaceOnKeyListener
     {
+        private const string RESOURCE_ID = "ResourceId";
         private int _resourceId;
+
+        public CommonDialogFragment()
+        {
+        }
 
         public CommonDialogFragment(BaseDialogNavigationViewModel viewModel, int resourceId)
         {
@@ -25,6 +30,10 @@ namespace ALBEVAN.Common.Droid.Views
         public override Android.App.Dialog OnCreateDialog(Bundle savedState)
         {
             EnsureBindingContextSet(savedState);
+            if (savedState != null)
+            {
+                _resourceId = savedState.GetInt(RESOURCE_ID, _resourceId);
+            }
 
             var dialog = new Android.App.Dialog(Activity);
             dialog.RequestWindowFeature(1);
@@ -38,6 +47,12 @@ namespace ALBEVAN.Common.Droid.Views
             return dialog;
         }
 
+        public override void OnSaveInstanceState(Bundle outState)
+        {
+            base.OnSaveInstanceState(outState);
+            outState.PutInt(RESOURCE_ID, _resourceId);
+        }
+
         public override void OnResume()
         {
             Dialog.Window.SetBackgroundDrawable(new ColorDrawable(Color.Transparent));
@@ -46,7 +61,7 @@ namespace ALBEVAN.Common.Droid.Views
 
         public bool OnKey(IDialogInterface dialog, Keycode keyCode, KeyEvent e)
         {
-            if (keyCode == Keycode.Back)
+            if (keyCode == Keycode.Back && e.Action == KeyEventActions.Up)
             {
                 ((BaseDialogViewModel)ViewModel).LeftButtonCommand.Execute(null);
             }

@@ -1,5 +1,6 @@
 // Stand-in for Mono.Android (Android.Content.Res.Resources): the app's resource table, read by reflection from the
-// app's generated Resource class (and Android.Resource for the framework's), and strings from Resources/values/*.xml.
+// app's generated Resource class (and Android.Resource for the framework's), strings from Resources/values/*.xml,
+// and the display's metrics.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -60,6 +61,11 @@ namespace Android.Content.Res
                     return _appResources ?? (_appResources = new Resources());
                 }
             }
+        }
+
+        public Android.Util.DisplayMetrics DisplayMetrics
+        {
+            get { return new Android.Util.DisplayMetrics(); }
         }
 
         public int GetIdentifier(string name, string defType, string defPackage)
