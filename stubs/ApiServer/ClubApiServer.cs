@@ -1,7 +1,7 @@
 // Stands in for the clubs' web API (not served here): an HTTP server on 127.0.0.1 that answers every URL the app's
-// ApiService builds (login, member lookup, user, user info, clubs, reservation and product searches, interests, the media feed) and
-// the feedback form page, each answer computed from the data file (ClubData) beside it; the feed's still images are a
-// blank placeholder (VideoStill.jpg).
+// ApiService builds (login, with the username and password in the posted form; member lookup, user, user info, clubs,
+// reservation and product searches, interests, the media feed) and the feedback form page, each answer computed from
+// the data file (ClubData) beside it; the feed's still images are a blank placeholder (VideoStill.jpg).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -14,6 +14,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Web;
 using System.Xml.Linq;
 using Newtonsoft.Json;
 
@@ -154,7 +155,8 @@ namespace ApiServer
                     contentType = "text/plain; charset=utf-8";
                     return "Clubs' web API";
                 case "/api/mms/login.json":
-                    return Json(Login(query["username"], query["password"]));
+                    var form = HttpUtility.ParseQueryString(new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd());
+                    return Json(Login(form["username"], form["password"]));
                 case "/ss/mms/memberlookup":
                     return Json(MemberLookup(query["MemberID"]));
                 case "/ss/user":

@@ -10,6 +10,7 @@ namespace ALBEVAN.Common.Core.Services.Interfaces
         Task<string> DownloadStringAsync(string url, int timeout);
         Task<string> GetAsync(string url, int timeout);
         Task<string> GetWithSSOAsync(string url, string ssoid, int timeout);
+        Task<string> PostAsync(string url, string body, int timeout);
         Task<byte[]> DownloadDataAsync(string url);
         Task<string> UploadFileAsync(string filename, byte[] contentBytes, string url, string formName, string acceptContentType, string ssoid, string baseVersionUrl, string versionName );
     }

@@ -43,12 +43,12 @@ namespace ALBEVAN.Common.Core.Services
         {
         }
 
-        async Task<ResponceWrapper<T>> GetObjectAsync<T>(string url, int timeout = 15000) where T : new()
+        async Task<ResponceWrapper<T>> GetObjectAsync<T>(string url, int timeout = 15000, string body = null) where T : new()
         {
             string json = null;
             try
             {
-                json = await GetJsonAsync(url, null, timeout);
+                json = await GetJsonAsync(url, null, timeout, body);
                 try
                 {
                     T result = JsonConvert.DeserializeObject<T>(json);
@@ -114,14 +114,16 @@ namespace ALBEVAN.Common.Core.Services
             }
         }
 
-        async Task<string> GetJsonAsync(string url, string ssoid, int timeout = 15000)
+        async Task<string> GetJsonAsync(string url, string ssoid, int timeout = 15000, string body = null)
         {
             try
             {
                 var webWorker = Mvx.Resolve<IWebWorker>();
-                Task<string> request = string.IsNullOrEmpty(ssoid)
-                    ? webWorker.GetAsync(url, timeout)
-                    : webWorker.GetWithSSOAsync(url, ssoid, timeout);
+                Task<string> request = body != null
+                    ? webWorker.PostAsync(url, body, timeout)
+                    : string.IsNullOrEmpty(ssoid)
+                        ? webWorker.GetAsync(url, timeout)
+                        : webWorker.GetWithSSOAsync(url, ssoid, timeout);
                 return await request.ConfigureAwait(false);
             }
             catch (Exception ex)
@@ -134,10 +136,10 @@ namespace ALBEVAN.Common.Core.Services
         public async Task<ResponceWrapper<LoginStatus>> LoginAsync(string username, string password)
         {
             var encoder = Mvx.Resolve<IUrlEncoder>();
-            string url = @"{0}/api/mms/login.json?username={1}&password={2}&activity=true";
-            string convert = String.Format(url, Baselturl, encoder.Encode(username), encoder.Encode(password));
-            string logurl = String.Format(url, Baselturl, username, "xxxxxxxxx");
-            return await GetObjectAsync<LoginStatus>(convert);
+            string url = @"{0}/api/mms/login.json?activity=true";
+            string convert = String.Format(url, Baselturl);
+            string body = String.Format("username={0}&password={1}", encoder.Encode(username), encoder.Encode(password));
+            return await GetObjectAsync<LoginStatus>(convert, 15000, body);
         }
 
         public async Task<ResponceWrapper<Member>> LoginAsync(string memberId)
