@@ -133,12 +133,12 @@ namespace ALBEVAN.Common.Core.Services
 			_inFlightDownloads.Add (request);
 
 			// Wait for the download to finish
-			var downloadResult = await downloadTask;
-
-			// Rm the task so we won't try to re-use it 
-			_inFlightDownloads.Remove (request);
-
-			return downloadResult;
+			try {
+				return await downloadTask;
+			} finally {
+				// Rm the task so we won't try to re-use it 
+				_inFlightDownloads.Remove (request);
+			}
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using ALBEVAN.Common.Core;
@@ -93,6 +94,54 @@ namespace ALBEVAN.Tests.Api
             Assert.Equal(new[] { "Eden Prairie", "Highland Park" }, classes.Select(c => c.Club.MarketingName).Distinct().OrderBy(n => n));
             Assert.Equal(NetworkStatus.Success, clubs.Status);
             Assert.Equal(new[] { 1, 3 }, clubs.Result.Select(c => c.ClubId).OrderBy(id => id));
+        }
+
+        [Fact]
+        public async Task AnInstructorsClassesAtEachClubAfterSigningOutAndSearchingOneClub()
+        {
+            await _dataManager.GetAllClubsAsync();
+            await _dataManager.GetClasses(new List<int> { 1, 2, 3, 4 }, Today, Today.AddDays(6));
+            Assert.True(await ApiFixture.Eventually(() => Mvx.Resolve<IDBService>().Get<DBClass>().Any(c => c.ClubId == 3)));
+
+            // Signing out empties the memory; the next search brings back only Eden Prairie's classes there.
+            _dataManager.LogOut();
+            await _dataManager.GetClasses(new List<int> { 1 }, Today, Today.AddDays(6));
+            var classes = _dataManager.GetInstructorClasses(301);
+
+            Assert.Equal(new[] { "Eden Prairie", "Highland Park" }, classes.Select(c => c.Club.MarketingName).Distinct().OrderBy(n => n));
+        }
+
+        [Fact]
+        public async Task EachClubsClassesMarkThatClubAndNoOtherAsCachedForTheirWeek()
+        {
+            await _dataManager.GetAllClubsAsync();
+            var start = Today.WeekStartDate().AddDays(21);
+
+            await _dataManager.GetClasses(new List<int> { 1 }, start, start.WeekEndDate());
+            await _dataManager.GetClasses(new List<int> { 2 }, start, start.WeekEndDate());
+
+            // The database is written in the background.
+            Assert.True(await ApiFixture.Eventually(() => _dataManager.GetClubs(new List<int> { 1, 2 }).All(c => c.EndRequestDate >= start.WeekEndDate())));
+            Assert.True(_dataManager.GetClub(3).EndRequestDate < start);
+        }
+
+        [Fact]
+        public async Task AWeeksClassesOnAPhoneWithAnotherCalendar()
+        {
+            await _dataManager.GetAllClubsAsync();
+            var start = Today.WeekStartDate().AddDays(14);
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+            try
+            {
+                var week = await _dataManager.GetScheduleForWeek(ClubSearch(_dataManager.GetClub(1)), start, start.WeekEndDate());
+
+                Assert.Equal(9, week.Result.Sum(d => d.Events.Count));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -1,4 +1,7 @@
+using System.Threading.Tasks;
 using ALBEVAN.Common.Core.Enums;
+using SQLite.Net;
+using SQLite.Net.Platform.XamarinAndroid;
 using Xunit;
 
 namespace ALBEVAN.Tests.Core
@@ -15,6 +18,24 @@ namespace ALBEVAN.Tests.Core
             dataManager.LegalConsentApproved();
 
             Assert.True(CoreSetup.CreateDataManager(path).IsLegalConsentApproved());
+        }
+
+        [Fact]
+        public void LegalConsentIsKeptWhenTheDatabaseWasBusyForAWhile()
+        {
+            var path = CoreSetup.NewDatabasePath();
+            var dataManager = CoreSetup.CreateDataManager(path);
+            using (var other = new SQLiteConnection(new SQLitePlatformAndroid(), path))
+            {
+                // Another writer holds the database a little longer than SQLite waits (5 s).
+                other.Execute("BEGIN IMMEDIATE");
+                var release = Task.Delay(6000).ContinueWith(t => other.Execute("COMMIT"));
+
+                dataManager.LegalConsentApproved();
+
+                Assert.True(dataManager.IsLegalConsentApproved());
+                release.Wait();
+            }
         }
 
         [Fact]

@@ -140,6 +140,28 @@ namespace ALBEVAN.Tests.Device
         }
 
         [Fact]
+        public void AMemberWithoutAHomeClubLogsInAndTheAppKeepsRunning()
+        {
+            using (var device = new DeviceDriver())
+            {
+                device.Start();
+                device.Send("tap button_i_agree");
+                device.Send("tap login_manually");
+                device.Send("type EditTextLogin dev.patel");
+                device.Send("type EditTextPassword Lotus-pose4");
+
+                // The member's details are fetched in the background; a profile without a club does not crash the app.
+                var screen = device.Send("tap ButtonLogin");
+                Assert.Contains("activity: WelcomeOverlayView", screen);
+                Assert.DoesNotContain("crash:", screen);
+                screen = device.Send("tap button_ok");
+                Assert.Contains("fragment: HomeView", screen);
+                Assert.DoesNotContain("crash:", screen);
+                Assert.Equal(0, device.Quit());
+            }
+        }
+
+        [Fact]
         public void LoginHelpOpensEachWebPageAndCallsAssistance()
         {
             using (var device = new DeviceDriver())

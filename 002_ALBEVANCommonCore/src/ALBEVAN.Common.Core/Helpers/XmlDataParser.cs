@@ -27,8 +27,8 @@ namespace ALBEVAN.Common.Core.Helpers
                     reader.MoveToAttribute ("upc");
                     entity.UpcCode = reader.Value;
 
-                    reader.MoveToAttribute ("interestid");
-                    entity.InterestId = Convert.ToInt32 (reader.Value);
+                    int interestId;
+                    entity.InterestId = reader.MoveToAttribute ("interestid") && int.TryParse (reader.Value, out interestId) ? interestId : 0;
 
                     reader.ReadToFollowing ("name");
                     entity.Name = reader.ReadInnerXml ();

@@ -178,7 +178,7 @@ namespace ALBEVAN.Common.Core.Services
               result = new LoginState { State = LoginErrorState.LoginError, Message = "Services are not available. Please try to login later." };
               break;
             case NetworkStatus.Redirect:
-              result = new LoginState { State = LoginErrorState.NetworkIsNotAvailable, Message = "Network password is needed." };
+              result = new LoginState { State = LoginErrorState.NetworkPasswordNeeded, Message = "Network password is needed." };
               break;
             case NetworkStatus.Undefined:
             case NetworkStatus.NotReachable:
@@ -329,7 +329,6 @@ namespace ALBEVAN.Common.Core.Services
           {
             this.TrackException(ex.Message, false);
             Logger.Instance.Debug(string.Format("{0}, status {1}", ex.Message, userWrapper.Status));
-            throw;
           }
         }
 

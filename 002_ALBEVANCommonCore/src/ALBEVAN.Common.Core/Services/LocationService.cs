@@ -10,6 +10,7 @@ namespace ALBEVAN.Common.Core.Services
 	public class LocationService
 	{
 		IMvxLocationWatcher _locationWatcher;
+		TaskCompletionSource<LocationDataModel> _pendingRequest;
 
 		public LocationService ()
 		{
@@ -19,6 +20,7 @@ namespace ALBEVAN.Common.Core.Services
 		public Task<LocationDataModel> GetCurrentLocation()
 		{
 			var tcs = new TaskCompletionSource<LocationDataModel>();
+			_pendingRequest = tcs;
 
 			StopLocationWatcher ();
 
@@ -41,6 +43,7 @@ namespace ALBEVAN.Common.Core.Services
 								(locationError) => {
 									Logger.Instance.Debug (string.Format ("_locationWatcher error {0}", locationError.Code));
 									tcs.TrySetResult(null);
+									_locationWatcher.Stop ();
 								}
 							);
 			
@@ -48,7 +51,9 @@ namespace ALBEVAN.Common.Core.Services
 				await Task.Delay(60000);
 				if(!tcs.Task.IsCompleted) {
 					tcs.TrySetResult(null);
-					StopLocationWatcher();
+					if (_pendingRequest == tcs) {
+						StopLocationWatcher();
+					}
 				}
 			});
 

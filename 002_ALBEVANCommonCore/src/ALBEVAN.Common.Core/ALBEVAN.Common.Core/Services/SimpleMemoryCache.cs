@@ -48,8 +48,8 @@ namespace ALBEVAN.Common.Core.Services
         private static CacheRequestInfo GetCurrentCache(int clubId, DateTime startDate, DateTime endDate)
         {
             var cache = _classes.FirstOrDefault(x => x.ClubId == clubId
-                                             && x.StartDate.Date == startDate.Date
-                                             && x.EndDate.Date == endDate.Date);
+                                             && x.StartDate.Date <= endDate.Date
+                                             && x.EndDate.Date >= startDate.Date);
 
             return cache;
         }

@@ -51,15 +51,13 @@ namespace ALBEVAN.Common.Core.Services
             {
                 if ((sqlEx.Result == Result.Busy || sqlEx.Result == Result.Locked) && retryCount > 0)
                 {
-                    Task.Run(async () =>
-                        {
-                            await Task.Delay(50);
-                            ExecWithRetries(action, retryCount - 1);
-                        });
+                    Task.Delay(50).Wait();
+                    ExecWithRetries(action, retryCount - 1);
                 }
                 else
                 {
                     Logger.Instance.Debug("!!!!!!!!!!!!!!! ExecWithRetries Failed !!!!!!!!!!!!!!!!!");
+                    throw;
                 }
             }
         }
@@ -84,8 +82,8 @@ namespace ALBEVAN.Common.Core.Services
                         return GetWithRetries(action, retryCount - 1);
                     }
                 }
+                throw;
             }
-            return new List<T>();
         }
 
         public T GetWithRetries<T>(Func<SQLiteConnectionWithLock, T> action, int retryCount = 3)
@@ -108,8 +106,8 @@ namespace ALBEVAN.Common.Core.Services
                         return GetWithRetries(action, retryCount - 1);
                     }
                 }
+                throw;
             }
-            return default(T);
         }
 
         public string GetGetDBVersion()
@@ -388,13 +386,12 @@ namespace ALBEVAN.Common.Core.Services
             DateTime startDate = DateTime.SpecifyKind(DateTime.Now, DateTimeKind.Utc).Date;
             DateTime endDate = startDate.Date.AddDays(30);
             var classesCached = SimpleMemoryCache.GetInstructorClasses(id, startDate, endDate);
-            if (classesCached.Any())
+            var instructorClasses = GetAllWithChildren<InstructorClass>(x => x.InstructorId == id && x.StartDate <= endDate && x.EndDate >= startDate);
+            var ids = instructorClasses.Select(x=>x.ClassId).Where(x => classesCached.All(y => y.ClassId != x)).ToList();
+            if (!ids.Any())
             {
                 return classesCached;
             }
-
-            var instructorClasses = GetAllWithChildren<InstructorClass>(x => x.InstructorId == id && x.StartDate <= endDate && x.EndDate >= startDate);
-            var ids = instructorClasses.Select(x=>x.ClassId).ToList();
 
             foreach (var classId in ids)
             {
@@ -404,16 +401,18 @@ namespace ALBEVAN.Common.Core.Services
                     classesCached.Add(cached);
                 }
             }
-            if (!classesCached.Any())
+            ids.RemoveAll(x => classesCached.Any(y => y.ClassId == x));
+            if (ids.Any())
             {
-                classesCached = GetAllWithChildren<DBClass>(x => ids.Contains(x.ClassId));
+                var dbClasses = GetAllWithChildren<DBClass>(x => ids.Contains(x.ClassId));
 
-                var clubIds = classesCached.GroupBy(x => x.ClubId).Select(x => x.Key).ToList();
+                var clubIds = dbClasses.GroupBy(x => x.ClubId).Select(x => x.Key).ToList();
                 var clubs = GetAllWithChildren<DBClub>(s => clubIds.Contains(s.ClubId));
-                foreach (var dbClass in classesCached)
+                foreach (var dbClass in dbClasses)
                 {
                     dbClass.Club =  clubs.FirstOrDefault(x=>x.ClubId == dbClass.ClubId);
                 }
+                classesCached.AddRange(dbClasses);
             }
             return classesCached;
         }
@@ -477,7 +476,10 @@ namespace ALBEVAN.Common.Core.Services
                 dbClass.Club = dbclubs.FirstOrDefault(x => x.ClubId == dbClass.ClubId);
             }
 
-            _queue.Push(new DbClassQueue(dbClasses, startDate));
+            lock (_queue)
+            {
+                _queue.Push(new DbClassQueue(dbClasses, dbclubs, startDate));
+            }
             SimpleMemoryCache.UpdateCachedClasses(dbClasses, startDate, endDate);
             if (!_queueTaskStarted)
             {
@@ -491,7 +493,11 @@ namespace ALBEVAN.Common.Core.Services
                             {
                                 try
                                 {
-                                    var data = _queue.Any() ? _queue.Pop() : null; //get the lastest search most likely want to change
+                                    DbClassQueue data;
+                                    lock (_queue)
+                                    {
+                                        data = _queue.Any() ? _queue.Pop() : null; //get the lastest search most likely want to change
+                                    }
                                     if (data != null)
                                     {
                                         ExecWithRetries(_connection =>
@@ -522,7 +528,7 @@ namespace ALBEVAN.Common.Core.Services
                                         var newInstructorClasses =insturctorClass.Where(x => !existingInstructorClasses.Any(y => y.ClassId == x.ClassId && y.InstructorId == x.InstructorId)).ToList();
                                         _connection.InsertAll(newInstructorClasses,true);
 
-                                        foreach (var club in dbclubs)
+                                        foreach (var club in data.DbClubs)
                                         {
                                             //If we truncate the range
                                             club.StartRequestDate = club.StartRequestDate >= data.WeekDate.WeekStartDate() ||
@@ -536,19 +542,17 @@ namespace ALBEVAN.Common.Core.Services
                                             SimpleMemoryCache.UpdateClub(club);
                                         }
 
-                                        _connection.InsertOrReplaceAll(dbclubs);
+                                        _connection.InsertOrReplaceAll(data.DbClubs);
 
                                         StopWatch.Stop("UpdateCachedClasses");
                                         });
                                             });
                                     }
-                                    var handle = new System.Threading.ManualResetEvent(false);
-                                    handle.WaitOne(200);
+                                    await Task.Delay(200);
                                 }
                                 catch (Exception ex)
                                 {
-                                    var handle = new System.Threading.ManualResetEvent(false);
-                                    handle.WaitOne(200);
+                                    await Task.Delay(200);
                                 }
                             }
                         }
@@ -569,12 +573,14 @@ namespace ALBEVAN.Common.Core.Services
 
         private class DbClassQueue
         {
-            public DbClassQueue(List<DBClass> dbClasses, DateTime weekDate)
+            public DbClassQueue(List<DBClass> dbClasses, List<DBClub> dbClubs, DateTime weekDate)
             {
                 DbClasses = dbClasses;
+                DbClubs = dbClubs;
                 WeekDate = weekDate;
             }
             public List<DBClass> DbClasses { get; set; }
+            public List<DBClub> DbClubs { get; set; }
             public DateTime WeekDate { get; set; }
         }
 

@@ -27,8 +27,8 @@ namespace ALBEVAN.Common.Core.Entity.DB
             ResourceId = netClass.resource_id;
             ResourceName = netClass.resource.name;
             DisplayPrice = netClass.display_price;
-            var start = DateTimeOffset.ParseExact(netClass.local_start_date, @"yyyy-MM-ddTHH:mm:sszzz", null).DateTime;
-            var end = DateTimeOffset.ParseExact(netClass.local_end_date, @"yyyy-MM-ddTHH:mm:sszzz", null).DateTime;
+            var start = DateTimeOffset.ParseExact(netClass.local_start_date, @"yyyy-MM-ddTHH:mm:sszzz", CultureInfo.InvariantCulture).DateTime;
+            var end = DateTimeOffset.ParseExact(netClass.local_end_date, @"yyyy-MM-ddTHH:mm:sszzz", CultureInfo.InvariantCulture).DateTime;
             StartDate = DateTime.SpecifyKind(start.Date,DateTimeKind.Utc);
             EndDate = DateTime.SpecifyKind(end.Date, DateTimeKind.Utc);
             StartTime = start.TimeOfDay;
