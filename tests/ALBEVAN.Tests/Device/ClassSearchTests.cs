@@ -1,14 +1,20 @@
+using System;
+using System.IO;
+using System.Linq;
+using ApiServer;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace ALBEVAN.Tests.Device
 {
     /// <summary>
     /// Jobs 7–9 and 11 (class search) through the device: find a class opens the custom filter with the home club; a
-    /// location is added from all clubs by state, from the clubs near the device (after the location confirmation) and,
-    /// with no club near, from the clubs-not-found screen; an instructor is found by typing part of the name and the
-    /// clubs the instructor also teaches at follow; a time period; a parameter is removed; the counts are this week's
-    /// Yoga classes of the timetable (the Yoga app has no class type section: Yoga is predefined); the search is saved
-    /// under a name and is on home and in the menu; view classes opens the schedule results.
+    /// location is added from all clubs by state, from the clubs near the device (after the location confirmation; also
+    /// for a member with no home club) and, with no club near, from the clubs-not-found screen; an instructor is found
+    /// by typing part of the name and the clubs the instructor also teaches at follow; a time period; a parameter is
+    /// removed; the counts are this week's Yoga classes of the timetable (the Yoga app has no class type section: Yoga
+    /// is predefined); the search is saved under a name and is on home and in the menu; view classes opens the schedule
+    /// results.
     /// Eden Prairie (ann.lee's home club) has 7 Yoga classes a week, Plymouth 4, Highland Park 3, Scottsdale 4.
     /// </summary>
     public class ClassSearchTests
@@ -106,6 +112,43 @@ namespace ALBEVAN.Tests.Device
                 Assert.Contains("fragment: CustomFilterView", screen);
                 Assert.Contains("[0] \"Location\" \"Scottsdale\" \"Eden Prairie\"", screen);
                 Assert.Contains("\"View Classes (11)\"", screen);
+            }
+        }
+
+        [Fact]
+        public void AMemberWithNoHomeClubAddsClubsNearTheDevice()
+        {
+            var changed = Path.Combine(Path.GetTempPath(), "albevan-data-" + Guid.NewGuid().ToString("N") + ".json");
+            var data = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
+            data["members"].First(m => (string)m["username"] == "ann.lee")["club_id"] = 0;
+            File.WriteAllText(changed, data.ToString());
+
+            var server = new ClubApiServer(changed);
+            try
+            {
+                server.Start();
+                using (var device = new DeviceDriver())
+                {
+                    Assert.Contains("[0] \"Location\" #plus_button\n", OpenCustomFilter(device, "--api", server.BaseUrl));
+                    device.Send("location 44.90 -93.40");
+                    device.Send("tap plus_button 0");
+                    device.Send("tap button_ok");
+                    device.Send("item filter_listview 1");
+                    Assert.Contains("[0] \"Location\" \"Plymouth\" #plus_button\n", device.Send("tap two_buttons_right_button"));
+
+                    // A second club near the device: done keeps both.
+                    device.Send("tap plus_button 0");
+                    device.Send("item filter_listview 0");
+                    var screen = device.Send("tap two_buttons_right_button");
+                    Assert.Contains("fragment: CustomFilterView", screen);
+                    Assert.Contains("[0] \"Location\" \"Eden Prairie\" \"Plymouth\"", screen);
+                    Assert.Equal(0, device.Quit());
+                }
+            }
+            finally
+            {
+                server.Stop();
+                File.Delete(changed);
             }
         }
 
@@ -344,9 +387,9 @@ namespace ALBEVAN.Tests.Device
         #endregion
 
         /// <summary>Logs in as ann.lee (home club Eden Prairie) and taps find a class.</summary>
-        private static string OpenCustomFilter(DeviceDriver device)
+        private static string OpenCustomFilter(DeviceDriver device, params string[] args)
         {
-            device.Start();
+            device.Start(args);
             device.Send("tap button_i_agree");
             device.Send("tap login_manually");
             device.Send("type EditTextLogin ann.lee");

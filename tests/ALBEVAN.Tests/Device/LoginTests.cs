@@ -1,4 +1,8 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace ALBEVAN.Tests.Device
@@ -105,6 +109,38 @@ namespace ALBEVAN.Tests.Device
                 Assert.Contains("activity: LoginView", device.Send("tap CancelButton"));
                 Assert.Equal(0, device.Quit());
                 Assert.Contains("activity: LoginView", device.Start());
+                Assert.Equal(0, device.Quit());
+            }
+        }
+
+        [Fact]
+        public void ACardCheckThatFailsEndsWithTheErrorShown()
+        {
+            // A server that answers every request with an empty page: the member lookup gives no member to read.
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            using (var server = new HttpListener())
+            using (var device = new DeviceDriver())
+            {
+                server.Prefixes.Add(url + "/");
+                server.Start();
+                Task.Run(async () =>
+                {
+                    while (server.IsListening)
+                    {
+                        (await server.GetContextAsync()).Response.Close();
+                    }
+                });
+
+                device.Start("--api", url);
+                device.Send("tap button_i_agree");
+                device.Send("tap button_scan");
+                var screen = device.Send("scan 1000123456");
+                Assert.Contains("activity: CardScanLoginView", screen);
+                Assert.DoesNotContain("#progress", screen);
+                Assert.Contains("#greet_error_message TextViewX \"We could not find a member with this card.", screen);
                 Assert.Equal(0, device.Quit());
             }
         }

@@ -304,7 +304,7 @@ namespace ALBEVAN.Common.Core.ViewModels
             var dateForPreviousWeek = GetWeekForDate(dateForCurrentWeek.First().AddDays(-1));
             var dateForNextWeek = GetWeekForDate(dateForCurrentWeek.Last().AddDays(1));
 
-            if (_current.Any() && !forceFromService)
+            if (_current.Any() && !forceFromService && ScheduleDates.Any(r => r.Date == date.Date))
             {
                 if (_current.Max(r => r.Date) < date)
                 {

@@ -145,7 +145,9 @@ namespace ALBEVAN.Common.Core.ViewModels.CustomFilter
             {
                 if (model.Model is ClassTypeFilterParameter || model.Model is TimePeriodFilterParameter)
                 {
-                    model.Selected = !model.Selected;                    
+                    model.Selected = !model.Selected;
+                    if (!model.Selected)
+                        UpdateNotSelectedItems();
                 }                
                 else if (!model.Selected)
                 {

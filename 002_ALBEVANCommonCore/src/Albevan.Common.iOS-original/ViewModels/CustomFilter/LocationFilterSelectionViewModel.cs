@@ -51,6 +51,7 @@ namespace ALBEVAN.Common.Core.ViewModels.CustomFilter
         protected override async Task PopulateDataAsync()
         {
             IsLoading = true;
+            ClubsNotFound = false;
             var filteredFilterOptions = FilterOptions.CurrentSearch;
             var clubsResponce = await _dataManager.GetAllClubsAsync();
             await SetInternetStatus(clubsResponce.Status);
@@ -120,7 +121,7 @@ namespace ALBEVAN.Common.Core.ViewModels.CustomFilter
                         {
                        		DBClub homeClub = _dataManager.GetCurrentClub();
                             
-							if (FilterOptions.CurrentSearch.ClubIds.Any(x => x == homeClub.ClubId) && result.All(x => x.Id != homeClub.ClubId))
+							if (homeClub != null && FilterOptions.CurrentSearch.ClubIds.Any(x => x == homeClub.ClubId) && result.All(x => x.Id != homeClub.ClubId))
                             {
                             	if (Source.Where(l => l is FilterParameterViewModel).All(x => ((FilterParameterViewModel) x).Id != homeClub.ClubId))
                                 {

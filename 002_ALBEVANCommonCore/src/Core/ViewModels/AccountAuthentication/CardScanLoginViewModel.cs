@@ -280,10 +280,7 @@ namespace ALBEVAN.Common.Core.ViewModels
                 ScanStatusChanged(this, new Events.ScanStatusEventArgs(true));
             }
 
-            await Task.Run(() =>
-            {
-                new ManualResetEvent(false).WaitOne(5000);
-            });
+            await Task.Delay(5000);
 
             if(Status == CardScanStatus.PrepareForScan)
             {
@@ -338,6 +335,7 @@ namespace ALBEVAN.Common.Core.ViewModels
             {
                 _dataManager.TrackException(e.Message, false);
                 ErrorMessage = e.Message;
+                Status = CardScanStatus.InvalidMember;
             }
 
             return Status == CardScanStatus.ScanSuccessful;
@@ -348,10 +346,7 @@ namespace ALBEVAN.Common.Core.ViewModels
         /// </summary>
         public async void BarCodeVerified()
         {
-            await Task.Run(() =>
-            {
-                new ManualResetEvent(false).WaitOne(1000);
-            });
+            await Task.Delay(1000);
 
             Push<CardScanConfirmationViewModel>();
         }
