@@ -286,10 +286,10 @@ namespace ALBEVAN.Common.Core.ViewModels
 			{
 				_signOutCommand = _signOutCommand ?? new CMvxCommand(async () =>
 				{
-					_dataManager.TrackState(AnalyticsCategory.Exit.Display(), string.Empty, string.Format("User logged off"));
 					var res = await Push<QuitConfirmationDialogViewModel>();
 					if (res)
 					{
+						_dataManager.TrackState(AnalyticsCategory.Exit.Display(), string.Empty, string.Format("User logged off"));
 						_dataManager.TrackSession(false);
 						PopRoot();
 					}

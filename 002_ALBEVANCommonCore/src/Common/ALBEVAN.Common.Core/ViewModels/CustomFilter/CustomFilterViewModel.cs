@@ -75,10 +75,11 @@ namespace ALBEVAN.Common.Core.ViewModels.CustomFilter
             }
 
             this._cancelationTokenSource = new CancellationTokenSource();
+            var token = this._cancelationTokenSource.Token;
 
-            await this.UpdateClassesCount(this._cancelationTokenSource.Token);
+            await this.UpdateClassesCount(token);
 
-            if (this._cancelationTokenSource != null && !this._cancelationTokenSource.IsCancellationRequested)
+            if (!token.IsCancellationRequested)
             {
                 this._cancelationTokenSource = null;
             }
