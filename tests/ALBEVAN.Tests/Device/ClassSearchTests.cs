@@ -1,8 +1,3 @@
-using System;
-using System.IO;
-using System.Linq;
-using ApiServer;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace ALBEVAN.Tests.Device
@@ -118,37 +113,22 @@ namespace ALBEVAN.Tests.Device
         [Fact]
         public void AMemberWithNoHomeClubAddsClubsNearTheDevice()
         {
-            var changed = Path.Combine(Path.GetTempPath(), "albevan-data-" + Guid.NewGuid().ToString("N") + ".json");
-            var data = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
-            data["members"].First(m => (string)m["username"] == "ann.lee")["club_id"] = 0;
-            File.WriteAllText(changed, data.ToString());
-
-            var server = new ClubApiServer(changed);
-            try
+            using (var device = new DeviceDriver())
             {
-                server.Start();
-                using (var device = new DeviceDriver())
-                {
-                    Assert.Contains("[0] \"Location\" #plus_button\n", OpenCustomFilter(device, "--api", server.BaseUrl));
-                    device.Send("location 44.90 -93.40");
-                    device.Send("tap plus_button 0");
-                    device.Send("tap button_ok");
-                    device.Send("item filter_listview 1");
-                    Assert.Contains("[0] \"Location\" \"Plymouth\" #plus_button\n", device.Send("tap two_buttons_right_button"));
+                Assert.Contains("[0] \"Location\" #plus_button\n", OpenCustomFilter(device, "dev.patel", "Lotus-pose4"));
+                device.Send("location 44.90 -93.40");
+                device.Send("tap plus_button 0");
+                device.Send("tap button_ok");
+                device.Send("item filter_listview 1");
+                Assert.Contains("[0] \"Location\" \"Plymouth\" #plus_button\n", device.Send("tap two_buttons_right_button"));
 
-                    // A second club near the device: done keeps both.
-                    device.Send("tap plus_button 0");
-                    device.Send("item filter_listview 0");
-                    var screen = device.Send("tap two_buttons_right_button");
-                    Assert.Contains("fragment: CustomFilterView", screen);
-                    Assert.Contains("[0] \"Location\" \"Eden Prairie\" \"Plymouth\"", screen);
-                    Assert.Equal(0, device.Quit());
-                }
-            }
-            finally
-            {
-                server.Stop();
-                File.Delete(changed);
+                // A second club near the device: done keeps both.
+                device.Send("tap plus_button 0");
+                device.Send("item filter_listview 0");
+                var screen = device.Send("tap two_buttons_right_button");
+                Assert.Contains("fragment: CustomFilterView", screen);
+                Assert.Contains("[0] \"Location\" \"Eden Prairie\" \"Plymouth\"", screen);
+                Assert.Equal(0, device.Quit());
             }
         }
 
@@ -386,14 +366,14 @@ namespace ALBEVAN.Tests.Device
 
         #endregion
 
-        /// <summary>Logs in as ann.lee (home club Eden Prairie) and taps find a class.</summary>
-        private static string OpenCustomFilter(DeviceDriver device, params string[] args)
+        /// <summary>Logs in (by default as ann.lee, home club Eden Prairie) and taps find a class.</summary>
+        private static string OpenCustomFilter(DeviceDriver device, string userName = "ann.lee", string password = "Namaste1")
         {
-            device.Start(args);
+            device.Start();
             device.Send("tap button_i_agree");
             device.Send("tap login_manually");
-            device.Send("type EditTextLogin ann.lee");
-            device.Send("type EditTextPassword Namaste1");
+            device.Send("type EditTextLogin " + userName);
+            device.Send("type EditTextPassword " + password);
             device.Send("tap ButtonLogin");
             device.Send("tap button_ok");
             return device.Send("tap create_button");
