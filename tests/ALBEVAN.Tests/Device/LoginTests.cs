@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -117,23 +118,10 @@ namespace ALBEVAN.Tests.Device
         public void ACardCheckThatFailsEndsWithTheErrorShown()
         {
             // A server that answers every request with an empty page: the member lookup gives no member to read.
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            using (var server = new HttpListener())
+            string url;
+            using (EmptyPageServer(200, out url))
             using (var device = new DeviceDriver())
             {
-                server.Prefixes.Add(url + "/");
-                server.Start();
-                Task.Run(async () =>
-                {
-                    while (server.IsListening)
-                    {
-                        (await server.GetContextAsync()).Response.Close();
-                    }
-                });
-
                 device.Start("--api", url);
                 device.Send("tap button_i_agree");
                 device.Send("tap button_scan");
@@ -143,6 +131,51 @@ namespace ALBEVAN.Tests.Device
                 Assert.Contains("#greet_error_message TextViewX \"We could not find a member with this card.", screen);
                 Assert.Equal(0, device.Quit());
             }
+        }
+
+        [Fact]
+        public void ACardScanWhileTheServiceIsUnavailableChecksTheConnectionOnceAndSaysSo()
+        {
+            int checks = 0;
+            string url;
+            using (EmptyPageServer(503, out url, () => Interlocked.Increment(ref checks)))
+            using (var device = new DeviceDriver())
+            {
+                device.Start("--api", url);
+                device.Send("tap button_i_agree");
+                Assert.Contains("#message TextView \"No internet connection.", device.Send("tap button_scan"));
+                var screen = device.Send("tap CancelButton");
+                Assert.Contains("#greet_error_message TextViewX \"The network is unavailable.", screen);
+                Assert.Contains("#button_try_again", screen);
+                Assert.Equal(1, checks);
+                Assert.Equal(0, device.Quit());
+            }
+        }
+
+        /// <summary>A server of the test's own that answers every request with an empty page of the status given; a request for its root (the app's connection check) is reported.</summary>
+        private static HttpListener EmptyPageServer(int status, out string url, Action rootRequested = null)
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var server = new HttpListener();
+            server.Prefixes.Add(url + "/");
+            server.Start();
+            Task.Run(async () =>
+            {
+                while (server.IsListening)
+                {
+                    var context = await server.GetContextAsync();
+                    if (context.Request.Url.AbsolutePath == "/" && rootRequested != null)
+                    {
+                        rootRequested();
+                    }
+                    context.Response.StatusCode = status;
+                    context.Response.Close();
+                }
+            });
+            return server;
         }
 
         [Fact]

@@ -23,6 +23,7 @@ namespace ALBEVAN.Common.Core.ViewModels
 		private bool _hideTopErrorMessage = true;
 		protected bool _isLoading;
 		private CMvxCommand _closeErrorMessage;
+		private static bool _isCheckingConnection;
 		protected List<string> DelayedProperties = new List<string> ();
 
 		public BaseViewModel ()
@@ -89,9 +90,14 @@ namespace ALBEVAN.Common.Core.ViewModels
 
 		public async Task<bool> CheckConnection ()
 		{
-			var result = await _dataManager.IsNetworkAvailable ();
-			await SetInternetStatus (result);
-			return InternetStatus == NetworkStatus.Success;
+			_isCheckingConnection = true;
+			try {
+				var result = await _dataManager.IsNetworkAvailable ();
+				await SetInternetStatus (result);
+				return InternetStatus == NetworkStatus.Success;
+			} finally {
+				_isCheckingConnection = false;
+			}
 		}
 
 		public bool HideTopErrorMessage {
@@ -106,7 +112,8 @@ namespace ALBEVAN.Common.Core.ViewModels
 			get {
 				switch (AppSettings.InternetStatus) {
 				case NetworkStatus.Undefined:
-					CheckConnection ();
+					if (!_isCheckingConnection)
+						CheckConnection ().ContinueWith (check => Logger.Instance.Warn (check.Exception.ToString ()), TaskContinuationOptions.OnlyOnFaulted);
 					return NetworkStatus.Success;
 				default:
 					return AppSettings.InternetStatus;
