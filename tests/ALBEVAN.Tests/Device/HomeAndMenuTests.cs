@@ -282,7 +282,7 @@ namespace ALBEVAN.Tests.Device
         }
 
         /// <summary>A loopback port nothing listens on.</summary>
-        private static int ClosedPort()
+        internal static int ClosedPort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

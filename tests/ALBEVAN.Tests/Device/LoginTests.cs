@@ -1,6 +1,5 @@
 using System;
 using System.Net;
-using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
@@ -155,10 +154,7 @@ namespace ALBEVAN.Tests.Device
         /// <summary>A server of the test's own that answers every request with an empty page of the status given; a request for its root (the app's connection check) is reported.</summary>
         private static HttpListener EmptyPageServer(int status, out string url, Action rootRequested = null)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            url = "http://127.0.0.1:" + HomeAndMenuTests.ClosedPort();
             var server = new HttpListener();
             server.Prefixes.Add(url + "/");
             server.Start();
