@@ -233,7 +233,7 @@ namespace Android.Content.Res
             var dir = new DirectoryInfo(AppContext.BaseDirectory);
             while (dir != null)
             {
-                var candidate = Path.Combine(dir.FullName, "005_ALBEVANYogaDroid", "src", "ALBEVAN.Yoga.Droid", "Resources");
+                var candidate = Path.Combine(dir.FullName, "ALBEVAN.Yoga.Droid", "Resources");
                 if (Directory.Exists(candidate))
                 {
                     return candidate;
