@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using Cirrious.CrossCore.Converters;
-using Ghosts;
 using ALBEVAN.Common.Core.Extensions;
 
 namespace ALBEVAN.Common.Core.Converters

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
 using ALBEVAN.Common.Core.Entity.DB;
-using ALBEVAN.Common.Core.Entity.Request;
-using ALBEVAN.Common.Core.Entity.Response;
 using ALBEVAN.Common.Core.Services;
 
 using ALBEVAN.Common.Core.ViewModels.SlideMenu;

@@ -7,7 +7,6 @@ using ALBEVAN.Common.Core.Services.Interfaces;
 using SQLite.Net;
 using SQLiteNetExtensions.Extensions;
 using ALBEVAN.Common.Core.Entity.DB;
-using ALBEVAN.Common.Core.Exceptions;
 using Cirrious.CrossCore;
 using ALBEVAN.Common.Core.Utilities;
 using SQLite.Net.Interop;

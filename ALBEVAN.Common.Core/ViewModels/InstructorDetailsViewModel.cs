@@ -11,7 +11,6 @@ using ALBEVAN.Common.Core.Enums;
 using ALBEVAN.Common.Core.Models;
 using ALBEVAN.Common.Core.Resources;
 using ALBEVAN.Common.Core.Services.Interfaces;
-using ALBEVAN.Common.Core.Services.Wrappers;
 
 using Cirrious.CrossCore;
 

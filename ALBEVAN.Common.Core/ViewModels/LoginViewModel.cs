@@ -1,9 +1,7 @@
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.ViewModels;
 
-using ALBEVAN.Common.Core.Exceptions;
 using ALBEVAN.Common.Core.Services;
-using ALBEVAN.Common.Core.Services.Abstractions;
 using ALBEVAN.Common.Core.Extensions;
 
 using ALBEVAN.Common.Core.Models;

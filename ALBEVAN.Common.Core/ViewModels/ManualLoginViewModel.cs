@@ -4,7 +4,6 @@ using ALBEVAN.Common.Core.Enums;
 using ALBEVAN.Common.Core.Resources;
 using ALBEVAN.Common.Core.Services;
 using ALBEVAN.Common.Core.Utilities;
-using ALBEVAN.Common.Core.ViewModels.LoginValidation;
 using Newtonsoft.Json;
 using Cirrious.MvvmCross.ViewModels;
 using Newtonsoft.Json;

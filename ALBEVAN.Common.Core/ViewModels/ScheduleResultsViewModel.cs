@@ -2,7 +2,6 @@ using ALBEVAN.Common.Core.Entity.Net;
 using ALBEVAN.Common.Core.Enums;
 using ALBEVAN.Common.Core.Extensions;
 using ALBEVAN.Common.Core.Models;
-using ALBEVAN.Common.Core.Models.Network.Response;
 using ALBEVAN.Common.Core.ViewModels.CustomFilter;
 using ALBEVAN.Common.Core.ViewModels.Dialogs;
 using Cirrious.MvvmCross.ViewModels;

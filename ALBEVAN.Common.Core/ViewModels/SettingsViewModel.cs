@@ -1,5 +1,3 @@
-using ALBEVAN.Common.Core.Entity.Response;
-using ALBEVAN.Common.Core.Entity.Request;
 using ALBEVAN.Common.Core.Resources;
 
 using Newtonsoft.Json;

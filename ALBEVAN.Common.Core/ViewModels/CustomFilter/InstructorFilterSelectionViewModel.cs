@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Ghosts;
 using ALBEVAN.Common.Core.Entity.DB;
 using ALBEVAN.Common.Core.Enums;
 using ALBEVAN.Common.Core.Extensions;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
-using Ghosts;
 using ALBEVAN.Common.Core.Entity.DB;
 using ALBEVAN.Common.Core.Enums;
 using ALBEVAN.Common.Core.Models;

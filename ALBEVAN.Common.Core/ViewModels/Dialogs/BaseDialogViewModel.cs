@@ -6,8 +6,6 @@ using Cirrious.MvvmCross.ViewModels;
 using ALBEVAN.Common.Core.Resources;
 using ALBEVAN.Common.Core.Services;
 
-using ALBEVAN.Common.Core.Entity.Request;
-using ALBEVAN.Common.Core.Entity.Response;
 using System.Threading.Tasks;
 
 namespace ALBEVAN.Common.Core.ViewModels.Dialogs

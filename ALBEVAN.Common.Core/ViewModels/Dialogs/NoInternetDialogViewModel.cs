@@ -1,4 +1,3 @@
-using Ghosts;
 using ALBEVAN.Common.Core.Resources;
 
 namespace ALBEVAN.Common.Core.ViewModels.Dialogs
