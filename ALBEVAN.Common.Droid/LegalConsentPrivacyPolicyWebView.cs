@@ -6,7 +6,6 @@ using Android.Webkit;
 using Android.Widget;
 using Com.Adobe.Mobile;
 using ALBEVAN.Common.Core.ViewModels.Login;
-using ALBEVAN.Common.Droid.Common;
 using ALBEVAN.Common.Droid.Helpers;
 using ALBEVAN.Common.Droid.UI;
 using ALBEVAN.Common.Droid.UI.Controls;

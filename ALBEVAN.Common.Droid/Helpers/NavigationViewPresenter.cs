@@ -7,7 +7,6 @@ using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Droid.Views;
 using Cirrious.MvvmCross.Views;
 using ALBEVAN.Common.Core.ViewModels;
-using ALBEVAN.Common.Droid.Fragments.Original;
 using ALBEVAN.Common.Droid.Views;
 using Cirrious.MvvmCross.ViewModels;
 

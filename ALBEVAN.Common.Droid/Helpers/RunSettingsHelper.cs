@@ -2,7 +2,6 @@ using Android.Content;
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.Droid.Platform;
 using ALBEVAN.Common.Core.Services.Interfaces;
-using ALBEVAN.Common.Droid.Fragments.Original;
 
 namespace ALBEVAN.Common.Droid.Helpers
 {
