@@ -54,8 +54,7 @@ namespace ALBEVAN.GroupFitness.Droid
 
             AppSettings.TrackingId = "UA-XXXXXXXX-X";
 
-            AppDomain currentDomain = AppDomain.CurrentDomain;
-            currentDomain.UnhandledException += UnhandledException;
+            AppDomain.CurrentDomain.UnhandledException += UnhandledException;
 
             return new ALBEVAN.Common.Core.CrossApp.App();
         }
@@ -83,11 +82,11 @@ namespace ALBEVAN.GroupFitness.Droid
 
         protected override Assembly[] GetViewAssemblies()
         {
-            var viewmodelAssemblies = new List<Assembly>();
-            viewmodelAssemblies.AddRange(base.GetViewAssemblies());
-            viewmodelAssemblies.Add(typeof(SplashScreen).Assembly);
+            var viewAssemblies = new List<Assembly>();
+            viewAssemblies.AddRange(base.GetViewAssemblies());
+            viewAssemblies.Add(typeof(SplashScreen).Assembly);
 
-            return viewmodelAssemblies.ToArray();
+            return viewAssemblies.ToArray();
         }
 
         protected override void FillTargetFactories(IMvxTargetBindingFactoryRegistry registry)
