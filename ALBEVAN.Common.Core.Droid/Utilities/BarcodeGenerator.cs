@@ -18,9 +18,8 @@ namespace ALBEVAN.Common.Core.Droid.Utilities
 		{
 			Color color = new Color(xColor.Red, xColor.Green, xColor.Blue, xColor.Alpha);
 
-			IBarcodeWriter writer = new BarcodeWriter() { Format = BarcodeFormat.CODE_39, Renderer = new BitmapRenderer { Background = color, Foreground = new Color(0,0,0) } };
-			var btm = writer.Write (string.IsNullOrEmpty (membershipId) ? "0" : membershipId);
-			return btm;
+			IBarcodeWriter writer = new BarcodeWriter() { Format = BarcodeFormat.CODE_39, Renderer = new BitmapRenderer { Background = color, Foreground = Color.Black } };
+			return writer.Write (string.IsNullOrEmpty (membershipId) ? "0" : membershipId);
 		}
 	}
 }
