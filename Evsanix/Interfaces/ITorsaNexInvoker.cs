@@ -1,4 +1,4 @@
-// The ITorsaNexInvoker members that the generated half in Evsanix.Interfaces.ITorsaNex.cs lacks:
+// The ITorsaNexInvoker members that the generated half in ITorsaNex.cs lacks:
 // each calls the Java method through JNIEnv with the method id cached in that half.
 using System;
 using Android.Runtime;
