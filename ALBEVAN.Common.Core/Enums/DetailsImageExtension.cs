@@ -41,9 +41,7 @@ namespace ALBEVAN.Common.Core.Enums
                     pngName = AppRes.Images.IconErrorRed;
                     break;
             }
-            var result = string.Format(path, pngName);
-
-            return result;
+            return string.Format(path, pngName);
         }
     }
 }

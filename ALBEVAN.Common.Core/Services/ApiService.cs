@@ -52,11 +52,10 @@ namespace ALBEVAN.Common.Core.Services
                 try
                 {
                     T result = JsonConvert.DeserializeObject<T>(json);
-                    ResponceWrapper<T> objResult = new ResponceWrapper<T>(NetworkStatus.Success)
+                    return new ResponceWrapper<T>(NetworkStatus.Success)
                     {
                         Result = result
                     };
-                    return objResult;
                 }
                 catch (Exception innerEx)
                 {
@@ -153,8 +152,7 @@ namespace ALBEVAN.Common.Core.Services
         {
             string url = string.Format("{1}/ss/user?ssoid={0}&format=json", ssotoken, Baseplanurl);
             StopWatch.Start("GetUserAsync");
-            var res = await GetObjectAsync<User>(url, 30 * 1000);
-            return res;
+            return await GetObjectAsync<User>(url, 30 * 1000);
         }
 
         public async Task<ResponceWrapper<UserInfo>> GetUserInfoAsync(string ssotoken)

@@ -470,8 +470,7 @@ namespace ALBEVAN.Common.Core.Services
 
         private DBMember GetCurrentMember()
         {
-          var result = _dbsrv.Get<DBMember>().Where(r => !r.IsLoggedOut).FirstOrDefault();
-          return result;
+          return _dbsrv.Get<DBMember>().Where(r => !r.IsLoggedOut).FirstOrDefault();
         }
 
         /// <summary>
@@ -767,8 +766,7 @@ namespace ALBEVAN.Common.Core.Services
         {
           var user = GetCurrentUser();
           var search = _dbsrv.GetSearch(user.MemberId, searchId);
-          var currentSearch = new FilterOptions(search);
-          return currentSearch;
+          return new FilterOptions(search);
         }
 
         /// <summary>
@@ -1029,8 +1027,7 @@ namespace ALBEVAN.Common.Core.Services
 
           if (search != null)
           {
-            FilterOptions filterOptions = new FilterOptions(search);
-            return filterOptions;
+            return new FilterOptions(search);
           }
           else
           {

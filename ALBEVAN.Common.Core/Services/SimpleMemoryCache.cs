@@ -47,11 +47,9 @@ namespace ALBEVAN.Common.Core.Services
 
         private static CacheRequestInfo GetCurrentCache(int clubId, DateTime startDate, DateTime endDate)
         {
-            var cache = _classes.FirstOrDefault(x => x.ClubId == clubId
+            return _classes.FirstOrDefault(x => x.ClubId == clubId
                                              && x.StartDate.Date <= endDate.Date
                                              && x.EndDate.Date >= startDate.Date);
-
-            return cache;
         }
 
         public static void UpdateCachedClasses(List<DBClass> classes, DateTime startDate, DateTime endDate)
@@ -101,9 +99,7 @@ namespace ALBEVAN.Common.Core.Services
 
         public static DBClass GetCachedClass(int classId)
         {
-            var item = _classes.SelectMany(x => x.Classes).FirstOrDefault(x => x.ClassId == classId);
-
-            return item;
+            return _classes.SelectMany(x => x.Classes).FirstOrDefault(x => x.ClassId == classId);
         }
 
         public static bool GetCachedClasses(List<int> clubIds, out List<DBClass> classes, DateTime startDate, DateTime endDate)
@@ -169,9 +165,7 @@ namespace ALBEVAN.Common.Core.Services
                 .Where(x => x.InstructorId == instructorId && startDate <= x.EndDate && endDate >= x.StartDate)
                 .Select(x => x.ClassId).ToList();
 
-            var result = _classes.SelectMany(x => x.Classes).Where(x => classIds.Contains(x.ClassId)).ToList();
-
-            return result;
+            return _classes.SelectMany(x => x.Classes).Where(x => classIds.Contains(x.ClassId)).ToList();
         }
 
         public static void ResetCachedClasses()

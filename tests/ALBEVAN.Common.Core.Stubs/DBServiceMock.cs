@@ -17,14 +17,12 @@ namespace ALBEVAN.Common.Core.Stubs
 
         public List<T> Delete<T>(Func<T, bool> query) where T : class, new()
         {
-            var result = _context.Invoke(x => x.Delete(query));
-            return result;
+            return _context.Invoke(x => x.Delete(query));
         }
 
         public List<T> Get<T>() where T : class, new()
         {
-            var result = _context.Invoke(x => x.Get<T>());
-            return result;
+            return _context.Invoke(x => x.Get<T>());
         }
 
         public void Add<T>(T data)
@@ -69,8 +67,7 @@ namespace ALBEVAN.Common.Core.Stubs
 
         public string GetGetDBVersion()
         {
-            var result = _context.Invoke(x => x.GetGetDBVersion());
-            return result;
+            return _context.Invoke(x => x.GetGetDBVersion());
         }
 
         public void ReinitDatabase()
@@ -90,8 +87,7 @@ namespace ALBEVAN.Common.Core.Stubs
 
         public DBSetting GetSetting(string settingName)
         {
-            var result = _context.Invoke(x => x.GetSetting(settingName));
-            return result;
+            return _context.Invoke(x => x.GetSetting(settingName));
         }
 
         public void SaveOrUpdateSetting(DBSetting currentSetting)
