@@ -1,4 +1,4 @@
-using TOKEN_DrawerImage = ALBEVAN.Common.Core.Resources.AppRes.Images;
+using Images = ALBEVAN.Common.Core.Resources.AppRes.Images;
 namespace ALBEVAN.Common.Core
 {
     public static class DrawerImageExtension
@@ -24,7 +24,7 @@ namespace ALBEVAN.Common.Core
                 case DrawerImage.SignOut:
                     return string.Format(format, "icon-menu-signout");
                 default:
-                    return string.Format(format, TOKEN_DrawerImage.IconErrorRed);
+                    return string.Format(format, Images.IconErrorRed);
             }
         }
     }
