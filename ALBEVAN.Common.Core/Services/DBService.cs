@@ -319,14 +319,14 @@ namespace ALBEVAN.Common.Core.Services
         /// <returns></returns>
         public DBClub GetClub(int id)
         {
-            var club = GetAllClubs();
-            return club.FirstOrDefault(x => x.ClubId == id);
+            var clubs = GetAllClubs();
+            return clubs.FirstOrDefault(x => x.ClubId == id);
         }
 
         public List<DBClub> GetClubs(List<int> clubsId)
         {
-            var club = GetAllClubs();
-            return club.Where(x => clubsId.Contains(x.ClubId)).ToList();
+            var clubs = GetAllClubs();
+            return clubs.Where(x => clubsId.Contains(x.ClubId)).ToList();
         }
 
         public List<DBClub> GetAllClubs()
@@ -563,9 +563,9 @@ namespace ALBEVAN.Common.Core.Services
             }
         }
 
-        public List<DBClass> UpdateClassesInCache(ClassResult dbClasses, DateTime starDate, DateTime endDate)
+        public List<DBClass> UpdateClassesInCache(ClassResult classResult, DateTime starDate, DateTime endDate)
         {
-            var classes = dbClasses.results.Select(x => new DBClass(x.reservation)).ToList();
+            var classes = classResult.results.Select(x => new DBClass(x.reservation)).ToList();
             AddOrUpdateClasses(classes, starDate, endDate);
             return classes;
         }

@@ -202,7 +202,7 @@ namespace ALBEVAN.Common.Core.Stubs
             throw new NotImplementedException();
         }
 
-        public List<DBClass> UpdateClassesInCache(Entity.Net.ClassResult dbClasses, DateTime starDate, DateTime endDate)
+        public List<DBClass> UpdateClassesInCache(Entity.Net.ClassResult classResult, DateTime starDate, DateTime endDate)
         {
             throw new NotImplementedException();
         }

@@ -139,7 +139,7 @@ namespace ALBEVAN.Common.Core.Services.Interfaces
         /// <param name="dbClasses"></param>
         void AddOrUpdateClasses(List<DBClass> dbClasses, DateTime startDate, DateTime endDate);
 
-        List<DBClass> UpdateClassesInCache(ClassResult dbClasses, DateTime starDate, DateTime endDate);
+        List<DBClass> UpdateClassesInCache(ClassResult classResult, DateTime starDate, DateTime endDate);
         /// <summary>
         /// Gets a list of cached classes and the clubs whose classes are missing or stale
         /// </summary>
