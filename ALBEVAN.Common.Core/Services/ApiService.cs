@@ -136,16 +136,16 @@ namespace ALBEVAN.Common.Core.Services
         {
             var encoder = Mvx.Resolve<IUrlEncoder>();
             string url = @"{0}/api/mms/login.json?activity=true";
-            string convert = String.Format(url, Baselturl);
+            string requestUrl = String.Format(url, Baselturl);
             string body = String.Format("username={0}&password={1}", encoder.Encode(username), encoder.Encode(password));
-            return await GetObjectAsync<LoginStatus>(convert, 15000, body);
+            return await GetObjectAsync<LoginStatus>(requestUrl, 15000, body);
         }
 
         public async Task<ResponceWrapper<Member>> LoginAsync(string memberId)
         {
             string url = @"{0}/ss/mms/memberlookup?MemberID={1}&format=json";
-            string convert = String.Format(url, Baseplanurl, memberId);
-            return await GetObjectAsync<Member>(convert);
+            string requestUrl = String.Format(url, Baseplanurl, memberId);
+            return await GetObjectAsync<Member>(requestUrl);
         }
 
         public async Task<ResponceWrapper<User>> GetUserAsync(string ssotoken)
@@ -185,8 +185,8 @@ namespace ALBEVAN.Common.Core.Services
             }
             string datefilter = string.Format("{0}-{1}", start.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), end.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
             string url = @"{0}/api/search.json?type=Reservation&format_id={1}&club_id={2}&date_range={3}&includes=instructors,cancellations&per_page=600&count{4}";
-            string convert = String.Format(url, Baselturl, (int)Format.GroupX, string.Join(",", clubs), datefilter, interestIds != null ? string.Format("&interest_id={0}", string.Join(",", interestIds)) : string.Empty);
-            var result = await GetObjectAsync<ClassResult>(convert);
+            string requestUrl = String.Format(url, Baselturl, (int)Format.GroupX, string.Join(",", clubs), datefilter, interestIds != null ? string.Format("&interest_id={0}", string.Join(",", interestIds)) : string.Empty);
+            var result = await GetObjectAsync<ClassResult>(requestUrl);
             if (result.Result != null && !(result.Result.results.Any()))
             {
                 result.Status = NetworkStatus.Undefined;
@@ -201,8 +201,8 @@ namespace ALBEVAN.Common.Core.Services
         {
             string datefilter = string.Format("{0}-{1}", start.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), end.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
             string url = @"{0}/api/search.json?type=Reservation&format_id={1}&instructor_id={2}&date_range={3}";
-            string convert = String.Format(url, Baselturl, (int)Format.GroupX, string.Join(",", instructors), datefilter);
-            return await GetObjectAsync<ClassResult>(convert);
+            string requestUrl = String.Format(url, Baselturl, (int)Format.GroupX, string.Join(",", instructors), datefilter);
+            return await GetObjectAsync<ClassResult>(requestUrl);
         }
 
         public async Task<ResponceWrapper<List<InterestHeader>>> GetInterests()
