@@ -84,21 +84,21 @@ namespace ALBEVAN.Common.Core.Enums
         public static string DisplayTimeRange(this DayPart dayPart)
         {
             DateTime startDT = DateTime.Now.Date.Add(dayPart.GetStartTime());
-            DateTime startEnd = DateTime.Now.Date.Add(dayPart.GetEndTime());
-            string amStr = startEnd.Hour > 12 && startDT.Hour < 12 ? "am" : string.Empty;
+            DateTime endDT = DateTime.Now.Date.Add(dayPart.GetEndTime());
+            string amStr = endDT.Hour > 12 && startDT.Hour < 12 ? "am" : string.Empty;
 
             switch (dayPart)
             {
                 case DayPart.EarlyMorning:
-                    return string.Format("{0}{1} - {2}", startDT.ToString("h:mm"), amStr, (startEnd).ToString("h:mmtt").ToLower());
+                    return string.Format("{0}{1} - {2}", startDT.ToString("h:mm"), amStr, (endDT).ToString("h:mmtt").ToLower());
                 case DayPart.LateMorning:
-                    return string.Format("{0}{1} - {2}", startDT.ToString("h:mm"), amStr, (startEnd).ToString("h:mmtt").ToLower());
+                    return string.Format("{0}{1} - {2}", startDT.ToString("h:mm"), amStr, (endDT).ToString("h:mmtt").ToLower());
                 case DayPart.LunchHour:
-                    return string.Format("{0}{1} - {2}", startDT.ToString("h:mm"), amStr, (startEnd).ToString("h:mmtt").ToLower());
+                    return string.Format("{0}{1} - {2}", startDT.ToString("h:mm"), amStr, (endDT).ToString("h:mmtt").ToLower());
                 case DayPart.Afternoon:
-                    return string.Format("{0}{1} - {2}", startDT.ToString("h:mm"), amStr, (startEnd).ToString("h:mmtt").ToLower());
+                    return string.Format("{0}{1} - {2}", startDT.ToString("h:mm"), amStr, (endDT).ToString("h:mmtt").ToLower());
                 case DayPart.Evening:
-                    return string.Format("{0}{1} - {2}", startDT.ToString("h:mm"), amStr, (startEnd).ToString("h:mmtt").ToLower());
+                    return string.Format("{0}{1} - {2}", startDT.ToString("h:mm"), amStr, (endDT).ToString("h:mmtt").ToLower());
                 default:
                     return string.Empty;
             }

@@ -67,14 +67,14 @@ namespace ALBEVAN.Common.Core.Models
 				Instructor = instructor.Instructor.ShortName;
 			}
 
-			var newMonitor = classModel.Instructors
+			var newInstructor = classModel.Instructors
 				.FirstOrDefault(x => x.Substitute && 
 					x.StartDate.Date <= currentDate && 
 					x.EndDate.Date >= currentDate);
 			
-			if (newMonitor != null) 
+			if (newInstructor != null) 
 			{
-				NewInstructor = newMonitor.Instructor.ShortName;
+				NewInstructor = newInstructor.Instructor.ShortName;
 			}
 
 			IsFee = classModel.DisplayPrice.ToUpper() != "FREE";
