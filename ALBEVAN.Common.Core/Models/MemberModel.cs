@@ -34,7 +34,7 @@ namespace ALBEVAN.Common.Core.Models
                                          MembershipId = dbMember.MembershipId,
                                          MemberFirstName = dbMember.MemberFirstName,
                                          MemberClubId = dbMember.MemberClubId,
-                                         MyLTBucksBalance = dbMember.MyCysaZoBalance,
+                                         MyLTBucksBalance = dbMember.MyLTBucksBalance,
                                          NumberOfVisits = dbMember.NumberOfVisits,
                                          IsHideWelcomeOverlay = dbMember.IsHideWelcomeOverlay,
                                          WelcomeOverlayState = dbMember.WelcomeOverlayState

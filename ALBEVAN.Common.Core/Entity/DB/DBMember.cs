@@ -22,7 +22,7 @@ namespace ALBEVAN.Common.Core.Entity.DB
             MemberClubId = Convert.ToInt32(netMember.ClubID);
 
             MemberJoinDate = netMember.JoinDate;
-            MyCysaZoBalance = netMember.MemberUsageCount;
+            MyLTBucksBalance = netMember.MemberUsageCount;
             NumberOfVisits = netMember.MemberUsageCount;
 
             return this;
@@ -36,7 +36,7 @@ namespace ALBEVAN.Common.Core.Entity.DB
             dbMember.MemberClubId = MemberClubId;
 
             dbMember.MemberJoinDate = MemberJoinDate;
-            dbMember.MyCysaZoBalance = MyCysaZoBalance;
+            dbMember.MyLTBucksBalance = MyLTBucksBalance;
             dbMember.NumberOfVisits = NumberOfVisits;
             dbMember.RefreshDate = RefreshDate;
             dbMember.ExternalMemberId = ExternalMemberId;
@@ -64,7 +64,7 @@ namespace ALBEVAN.Common.Core.Entity.DB
         public string MemberJoinDate { get; set; }
 
         [Column("mycysazo_balance")]
-        public int MyCysaZoBalance { get; set; }
+        public int MyLTBucksBalance { get; set; }
 
         [Column("number_of_visits")]
         public int NumberOfVisits { get; set; }
