@@ -35,10 +35,8 @@ namespace ALBEVAN.Common.Core.ViewModels
 
 		protected bool IsTypeContainsInterface<T, I>()
 		{
-			TypeInfo typeinfo = typeof(T).GetTypeInfo();
 			Type[] interfaces = typeof(T).GetInterfaces();
-			bool search = interfaces.Any(x => x == typeof(I));
-			return search;
+			return interfaces.Any(x => x == typeof(I));
 		}
 
 		public void TrackScreenView (string title)

@@ -45,9 +45,8 @@ namespace ALBEVAN.Common.Core.ViewModels
             get
             {
                 var currentDate = FilterOptions.CurrentDate.Date;
-                var result = _class.Cancellations.Any(x => x == currentDate);
 
-                return result;
+                return _class.Cancellations.Any(x => x == currentDate);
             }
         }
 

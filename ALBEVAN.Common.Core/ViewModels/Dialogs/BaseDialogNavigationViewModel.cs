@@ -25,8 +25,7 @@ namespace ALBEVAN.Common.Core.ViewModels.Dialogs
             else
             {
 
-                var result =  BaseDialogViewModel.BooleanResultTask();
-                return await result;
+                return await BaseDialogViewModel.BooleanResultTask();
             }
 
         }
