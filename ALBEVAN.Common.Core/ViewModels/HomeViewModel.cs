@@ -131,9 +131,9 @@ namespace ALBEVAN.Common.Core.ViewModels
                 {
                     if (InternetStatus == NetworkStatus.Success)
                     {
-                        var lastFilters = await _dataManager.GetDefaultFilterOptionsAsync();
+                        var defaultFilters = await _dataManager.GetDefaultFilterOptionsAsync();
 
-                        FilterOptions.CurrentSearch = lastFilters;
+                        FilterOptions.CurrentSearch = defaultFilters;
 
                         FilterOptions.IsDirty = true;
 

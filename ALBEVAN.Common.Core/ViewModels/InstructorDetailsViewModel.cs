@@ -157,11 +157,11 @@ namespace ALBEVAN.Common.Core.ViewModels
             _classes = _dataManager.GetInstructorClasses(id);
             InstructorName = _instructor.ShortName;
 
-            var club = _classes.GroupBy(x => x.ClassId)
+            var classNames = _classes.GroupBy(x => x.ClassId)
             .Select(x =>x.First().UpcDescription).ToList();
 
-            ClassCount = club.Count;
-            Classes = club.Distinct()
+            ClassCount = classNames.Count;
+            Classes = classNames.Distinct()
                           .Select(x => new ClubClassViewModel(x))
                           .ToList();
 

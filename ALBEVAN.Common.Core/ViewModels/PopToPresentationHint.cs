@@ -5,9 +5,9 @@ namespace ALBEVAN.Common.Core.ViewModels
 {
     public class LogoutHint : MvxPresentationHint
     {
-        public LogoutHint(MvxViewModel obj)
+        public LogoutHint(MvxViewModel viewModel)
         {
-            ViewModelType = obj.GetType();
+            ViewModelType = viewModel.GetType();
         }
 
         public LogoutHint(Type type)
@@ -20,9 +20,9 @@ namespace ALBEVAN.Common.Core.ViewModels
 
     public class PopRootPresentationHint : MvxPresentationHint
     {
-        public PopRootPresentationHint(MvxViewModel obj)
+        public PopRootPresentationHint(MvxViewModel viewModel)
         {
-            ViewModelType = obj.GetType();
+            ViewModelType = viewModel.GetType();
         }
 
         public Type ViewModelType { get; set; }

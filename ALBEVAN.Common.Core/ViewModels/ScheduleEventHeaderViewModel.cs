@@ -116,27 +116,27 @@ namespace ALBEVAN.Common.Core.ViewModels
         {
             get
             {
-                bool yes = this.HasClasses;
+                bool hasClasses = this.HasClasses;
                 string returnValue = null;
                 switch (this.Type)
                 {
                     case DayPart.EarlyMorning:
-                        returnValue = yes ? AppRes.ScheduleResultsViewModel.Images.EarlyMorning : AppRes.ScheduleResultsViewModel.Images.EarlyMorning_NoClasses;
+                        returnValue = hasClasses ? AppRes.ScheduleResultsViewModel.Images.EarlyMorning : AppRes.ScheduleResultsViewModel.Images.EarlyMorning_NoClasses;
                         break;
                     case DayPart.LateMorning:
-                        returnValue = yes ? AppRes.ScheduleResultsViewModel.Images.LateMorning : AppRes.ScheduleResultsViewModel.Images.LateMorning_NoClasses;
+                        returnValue = hasClasses ? AppRes.ScheduleResultsViewModel.Images.LateMorning : AppRes.ScheduleResultsViewModel.Images.LateMorning_NoClasses;
                         break;
                     case DayPart.LunchHour:
-                        returnValue = yes ? AppRes.ScheduleResultsViewModel.Images.Lunch : AppRes.ScheduleResultsViewModel.Images.Lunch_NoClasses;
+                        returnValue = hasClasses ? AppRes.ScheduleResultsViewModel.Images.Lunch : AppRes.ScheduleResultsViewModel.Images.Lunch_NoClasses;
                         break;
                     case DayPart.Afternoon:
-                        returnValue = yes ? AppRes.ScheduleResultsViewModel.Images.Afternoon : AppRes.ScheduleResultsViewModel.Images.Afternoon_NoClasses;
+                        returnValue = hasClasses ? AppRes.ScheduleResultsViewModel.Images.Afternoon : AppRes.ScheduleResultsViewModel.Images.Afternoon_NoClasses;
                         break;
                     case DayPart.Evening:
-                        returnValue = yes ? AppRes.ScheduleResultsViewModel.Images.Evening : AppRes.ScheduleResultsViewModel.Images.Evening_NoClasses;
+                        returnValue = hasClasses ? AppRes.ScheduleResultsViewModel.Images.Evening : AppRes.ScheduleResultsViewModel.Images.Evening_NoClasses;
                         break;
                     default:
-                        returnValue = yes ?  AppRes.ScheduleResultsViewModel.Images.EarlyMorning : AppRes.ScheduleResultsViewModel.Images.EarlyMorning_NoClasses;
+                        returnValue = hasClasses ?  AppRes.ScheduleResultsViewModel.Images.EarlyMorning : AppRes.ScheduleResultsViewModel.Images.EarlyMorning_NoClasses;
                         break;
                 }
 

@@ -41,10 +41,10 @@ namespace ALBEVAN.Common.Core.ViewModels.CustomFilter
         protected async override Task PopulateDataAsync()
         {
             var options = FilterOptions.CurrentSearch;
-            var monday = DateTime.SpecifyKind(DateTime.Now, DateTimeKind.Utc);
-            var classesResponce = await _dataManager.GetClasses(options.ClubIds, monday.WeekStartDate(), monday.WeekEndDate(),false);
+            var now = DateTime.SpecifyKind(DateTime.Now, DateTimeKind.Utc);
+            var classesResponce = await _dataManager.GetClasses(options.ClubIds, now.WeekStartDate(), now.WeekEndDate(),false);
             var classes = classesResponce.Result;
-            var instructorFilters = options.GetFilteredInstructors(classes, monday.WeekStartDate(), monday.WeekEndDate());
+            var instructorFilters = options.GetFilteredInstructors(classes, now.WeekStartDate(), now.WeekEndDate());
       
             Source = CreateSource(instructorFilters, options.Instructors);
             DoneEnabled = false;

@@ -52,7 +52,7 @@ namespace ALBEVAN.Common.Core.ViewModels.CustomFilter
         {
             IsLoading = true;
             ClubsNotFound = false;
-            var filteredFilterOptions = FilterOptions.CurrentSearch;
+            var filterOptions = FilterOptions.CurrentSearch;
             var clubsResponce = await _dataManager.GetAllClubsAsync();
             await SetInternetStatus(clubsResponce.Status);
             var filteredLocations = new List<LocationFilterParameter>();
@@ -69,7 +69,7 @@ namespace ALBEVAN.Common.Core.ViewModels.CustomFilter
                     var location = await locationService.GetCurrentLocation();
                     if (location != null)
                     {
-                        filteredLocations = filteredFilterOptions.GetFilteredLocations(clubsResponce.Result,
+                        filteredLocations = filterOptions.GetFilteredLocations(clubsResponce.Result,
                             location.Latitude, location.Longitude);
 
                         foreach (var locationFilterParameter in filteredLocations)
@@ -91,7 +91,7 @@ namespace ALBEVAN.Common.Core.ViewModels.CustomFilter
             else
             {
                 ViewAllClubsButtonEnabled = false;
-                filteredLocations = filteredFilterOptions.GetFilteredLocations(clubsResponce.Result);
+                filteredLocations = filterOptions.GetFilteredLocations(clubsResponce.Result);
                 foreach (var locationFilterParameter in filteredLocations)
                 {
                     if (AppSettings.States.ContainsKey(locationFilterParameter.Section))
@@ -99,7 +99,7 @@ namespace ALBEVAN.Common.Core.ViewModels.CustomFilter
                 }
             }
 
-            Source = CreateSource(filteredLocations, filteredFilterOptions.Clubs, false);
+            Source = CreateSource(filteredLocations, filterOptions.Clubs, false);
             IsLoading = false;
         }
 
