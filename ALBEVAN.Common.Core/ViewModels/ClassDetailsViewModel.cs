@@ -327,7 +327,7 @@ namespace ALBEVAN.Common.Core.ViewModels
 		    }
 	    }
 		
-		public string LinkSyrevia
+		public string AppLink
 		{
 			get { return  AppRes.AppType == ApplicationType.ALBEVANGroupFitness ? AppRes.Strings.LinkGroupFitness : AppRes.Strings.LinkYoga;}
 		}
