@@ -281,7 +281,7 @@ namespace ALBEVAN.Common.Droid.Views
             var options = new BitmapFactory.Options();
             options.InPurgeable = true;
             options.InInputShareable = true;
-            var bitmap = BitmapFactory.DecodeResource(Application.Context.Resources, (int)imageId, options);
+            var bitmap = BitmapFactory.DecodeResource(Application.Context.Resources, imageId, options);
             string path = string.Format("{0}{1}temporary_file.jpg", Android.OS.Environment.ExternalStorageDirectory, File.Separator);
             File file = new File(path);
 

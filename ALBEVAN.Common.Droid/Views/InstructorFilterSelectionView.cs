@@ -37,7 +37,7 @@ namespace ALBEVAN.Common.Droid.Views {
 
         private void InstructorFilterSelectionViewModelOnItemClick(object sender, EventArgs eventArgs) {
             EditText editTextSearch = View.FindViewById<EditText>(Resource.Id.search_text);
-            var inputManager = (InputMethodManager)((Android.Content.Context)Activity).GetSystemService(Android.Content.Context.InputMethodService);
+            var inputManager = (InputMethodManager)Activity.GetSystemService(Android.Content.Context.InputMethodService);
             inputManager.HideSoftInputFromWindow(editTextSearch.WindowToken, HideSoftInputFlags.None);
 
             int pos = this.ListView.ItemsSource.GetPosition(sender);

@@ -50,7 +50,7 @@ namespace ALBEVAN.Common.Droid.Views {
         }
 
         void LoginButtonOnClick(object sender, EventArgs eventArgs) {
-            var inputManager = (InputMethodManager)((Android.Content.Context)this).GetSystemService(Android.Content.Context.InputMethodService);
+            var inputManager = (InputMethodManager)GetSystemService(Android.Content.Context.InputMethodService);
 
             EditText editTextLogin = FindViewById<EditText>(Resource.Id.EditTextLogin);
             inputManager.HideSoftInputFromWindow(editTextLogin.WindowToken, HideSoftInputFlags.None);

@@ -72,7 +72,7 @@ namespace ALBEVAN.Common.Droid.Views
 			Task.Run(async delegate 
 			{
 				await Task.Delay(200);
-				((MvxNotifyPropertyChanged)Model).RaisePropertyChanged(() => Model.ScheduleContentDates);
+				Model.RaisePropertyChanged(() => Model.ScheduleContentDates);
 			});
 
 			FilterOptions filterOptions = FilterOptions.CurrentSearch;
@@ -112,7 +112,7 @@ namespace ALBEVAN.Common.Droid.Views
 		{
 			ActionBarHelper.SetScheduleActionBarTitle(((AppCompatActivity)Activity).SupportActionBar, newData.SearchName);
 			FilterOptions.IsDirty = false;
-			((MvxNotifyPropertyChanged)Model).RaisePropertyChanged<bool>(() => Model.RightButtonEnable);
+			Model.RaisePropertyChanged<bool>(() => Model.RightButtonEnable);
 		}
 	}
 }

@@ -58,7 +58,7 @@ namespace ALBEVAN.Common.Droid.UI.Controls
 
             if (!string.IsNullOrEmpty(style.BackgroundDrawable))
             {
-                var drawable = (Drawable)AppResHelper.GetDrawable(style.BackgroundDrawable, false);
+                var drawable = AppResHelper.GetDrawable(style.BackgroundDrawable, false);
                 SetBackgroundDrawable(drawable);
             }
             else
