@@ -45,7 +45,7 @@ namespace ALBEVAN.Common.Droid
 			{
 				throw new ArgumentOutOfRangeException("radius", "Radius must be > =1.");
 			}
-			if (((int)Android.OS.Build.VERSION.SdkInt) >= 17 && radius <= 25)
+			if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.JellyBeanMr1 && radius <= 25)
 			{
 				return GetBlurredBitmapRenderScript(context, original, radius);
 			}

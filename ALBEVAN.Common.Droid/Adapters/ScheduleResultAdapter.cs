@@ -70,7 +70,7 @@ namespace ALBEVAN.Common.Droid.Adapters
             if (source is ScheduleEventViewModel)
             {
                 int sdkInInt = (int)Build.VERSION.SdkInt;
-                if (sdkInInt > 10)
+                if (sdkInInt > (int)BuildVersionCodes.GingerbreadMr1)
                     templateId = Resource.Layout.listitem_schedule_result;
                 else
                     templateId = Resource.Layout.listitem_schedule_result_old;

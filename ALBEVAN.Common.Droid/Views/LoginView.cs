@@ -33,7 +33,7 @@ namespace ALBEVAN.Common.Droid.Views {
 			// Start auto login in background:
 			Task<Action> loginTask = Model.StartAutoLoginAsync();
 
-			if((int)Build.VERSION.SdkInt > 10) {
+			if(Build.VERSION.SdkInt > BuildVersionCodes.GingerbreadMr1) {
 				// Get reference and load pic
 				List<Bitmap> _anims = new List<Bitmap>();
 				ImageView image = FindViewById<ImageView>(Resource.Id.slogan);

@@ -52,7 +52,7 @@ namespace ALBEVAN.Common.Droid.UI.Controls
 
             View rootView = null;
             var version = (int) Build.VERSION.SdkInt;
-            if (version > 10)
+            if (version > (int)BuildVersionCodes.GingerbreadMr1)
             {
                 rootView = this.BindingInflate(Resource.Layout.View_ResultList, null);
                 _refresher = rootView.FindViewById<SwipeRefreshLayout>(Resource.Id.refresher);
