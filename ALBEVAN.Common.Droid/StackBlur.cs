@@ -114,10 +114,9 @@ namespace ALBEVAN.Common.Droid
 			}
 			for (x = 0; x < w; x++)
 			{
-				var gsum1 = 0;
-				bsum = gsum1;
-				gsum = gsum1;
-				rsum = gsum1;
+				rsum = 0;
+				gsum = 0;
+				bsum = 0;
 				var r1 = - radius * w;
 				for (i = -radius; i <= radius; i++)
 				{
@@ -157,9 +156,7 @@ namespace ALBEVAN.Common.Droid
 					yi += w;
 				}
 			}
-			var loadingBitmapType = Bitmap.Config.Argb8888;
-			var bitmap = Bitmap.CreateBitmap(pix, w, h, loadingBitmapType);
-			return bitmap;
+			return Bitmap.CreateBitmap(pix, w, h, Bitmap.Config.Argb8888);
 
 		}
 	}

@@ -80,9 +80,7 @@ namespace ALBEVAN.Common.Droid.Adapters
                 templateId = Resource.Layout.listitem_schedule_results_header;
             }
 
-            var view = base.GetBindableView(convertView, source, templateId);
-
-            return view;
+            return base.GetBindableView(convertView, source, templateId);
         }
 
         #endregion Protected Methods

@@ -18,8 +18,7 @@ namespace ALBEVAN.Common.Droid.Helpers
 		{
 			try
 			{
-				Android.Graphics.Typeface tf = Android.Graphics.Typeface.CreateFromAsset(Application.Context.Assets, fontName);
-				return tf;
+				return Android.Graphics.Typeface.CreateFromAsset(Application.Context.Assets, fontName);
 			}
 			catch (Exception) { return null; }
 		}

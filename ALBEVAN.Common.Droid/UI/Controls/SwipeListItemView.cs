@@ -175,9 +175,7 @@ namespace ALBEVAN.Common.Droid.UI.Controls
 
                 var view = base.OnCreateView(inflater, container, savedInstanceState);
 
-                var result = this.BindingInflate(LayoutId, null);
-
-                return result;
+                return this.BindingInflate(LayoutId, null);
             }
         }
     }
