@@ -73,7 +73,7 @@ namespace ALBEVAN.Common.Droid
 
 			var pix = new int[wh];
 			original.GetPixels(pix, 0, w, 0, 0, w, h);
-			var vmiax = new int[Math.Max(w, h)];
+			var vmax = new int[Math.Max(w, h)];
 			var rsum = 0;
 			var gsum = 0;
 			var bsum = 0;
@@ -100,10 +100,10 @@ namespace ALBEVAN.Common.Droid
 					if (y == 0)
 					{
 						vmin[x] = Math.Min(x + radius + 1, wm);
-						vmiax[x] = Math.Max(x - radius, 0);
+						vmax[x] = Math.Max(x - radius, 0);
 					}
 					var p1 = pix[yw + vmin[x]];
-					var p2 = pix[yw + vmiax[x]];
+					var p2 = pix[yw + vmax[x]];
 
 					rsum += ((p1 & 0xff0000) - (p2 & 0xff0000)) >> 16;
 					gsum += ((p1 & 0x00ff00) - (p2 & 0x00ff00)) >> 8;
@@ -117,16 +117,16 @@ namespace ALBEVAN.Common.Droid
 				rsum = 0;
 				gsum = 0;
 				bsum = 0;
-				var r1 = - radius * w;
+				var yp = - radius * w;
 				for (i = -radius; i <= radius; i++)
 				{
-					yi = Math.Max(0, r1) + x;
+					yi = Math.Max(0, yp) + x;
 					rsum += r[yi];
 					gsum += g[yi];
 					bsum += b[yi];
 					if (i < hm)
 					{
-						r1 += w;
+						yp += w;
 					}
 				}
 				yi = x;
@@ -144,10 +144,10 @@ namespace ALBEVAN.Common.Droid
 					{
 
 						vmin[y] = Math.Min(y + radius + 1, hm) * w;
-						vmiax[y] = Math.Max(y - radius, 0) * w;
+						vmax[y] = Math.Max(y - radius, 0) * w;
 					}
 					var p1 = x + vmin[y];
-					var p2 = x + vmiax[y];
+					var p2 = x + vmax[y];
 
 					rsum += r[p1] - r[p2];
 					gsum += g[p1] - g[p2];
