@@ -42,11 +42,11 @@ namespace ALBEVAN.Common.Droid.Helpers
             {
 
                 var mxvSerialiser = Mvx.Resolve<IMvxNavigationSerializer>();
-                string request2 = mxvSerialiser.Serializer.SerializeObject(request);
+                string requestText = mxvSerialiser.Serializer.SerializeObject(request);
 
                 var translated = this.Translate(request);
                 var intent = new Intent(Android.App.Application.Context, translated);
-                intent.PutExtra("MvxLaunchData", request2);
+                intent.PutExtra("MvxLaunchData", requestText);
 
                 intent.AddFlags(ActivityFlags.NewTask);
                 base.Show(intent);
@@ -122,7 +122,7 @@ namespace ALBEVAN.Common.Droid.Helpers
 
             foreach (var assembly in assemblies)
             {
-                res = GetTypeWithHelpAttribute(request, assembly);
+                res = GetTypeWithViewModelAttribute(request, assembly);
                 if (res != null)
                 {
                     break;
@@ -132,14 +132,14 @@ namespace ALBEVAN.Common.Droid.Helpers
             return res;
         }
 
-        private Type GetTypeWithHelpAttribute(MvxViewModelRequest request, System.Reflection.Assembly assembly)
+        private Type GetTypeWithViewModelAttribute(MvxViewModelRequest request, System.Reflection.Assembly assembly)
         {
             foreach (var type in assembly.GetTypes())
             {            
-                var viewType = type.GetCustomAttributes(typeof(ViewModel), true);
-                if (viewType.Length > 0)
+                var attributes = type.GetCustomAttributes(typeof(ViewModel), true);
+                if (attributes.Length > 0)
                 {
-                    if (((ViewModel)viewType[0]).ViewModelType == request.ViewModelType)
+                    if (((ViewModel)attributes[0]).ViewModelType == request.ViewModelType)
                     {
                         return type;
 
