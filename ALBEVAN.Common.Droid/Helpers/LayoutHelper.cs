@@ -23,29 +23,29 @@ namespace ALBEVAN.Common.Droid.Helpers
 
             if(!String.IsNullOrEmpty(roundedCornerString))
             {
-                var radiiString = roundedCornerString.Split(",".ToArray())
+                var parsedRadii = roundedCornerString.Split(",".ToArray())
                     .Select(x => Convert.ToSingle(x.Replace(" ", string.Empty))).ToArray();
                 
-                if (radiiString.Length == 1)
+                if (parsedRadii.Length == 1)
                 {
                     for (var i = 0; i < radii.Length; i++)
                     {
-                        radii[i] = radiiString[0];
+                        radii[i] = parsedRadii[0];
                     }
                 }
-                else if (radiiString.Length == 4)
+                else if (parsedRadii.Length == 4)
                 {
-                    for (int i = 0; i < radiiString.Length; i++)
+                    for (int i = 0; i < parsedRadii.Length; i++)
                     {
-                        radii[i*2] = radiiString[i];
-                        radii[i*2 + 1] = radiiString[i];
+                        radii[i*2] = parsedRadii[i];
+                        radii[i*2 + 1] = parsedRadii[i];
                     }
                 }
                 else
                 {
-                    for (int i = 0; i < radii.Length && i < radiiString.Length; i++)
+                    for (int i = 0; i < radii.Length && i < parsedRadii.Length; i++)
                     {
-                        radii[i] = radiiString[i];
+                        radii[i] = parsedRadii[i];
                     }
                 }
             }

@@ -52,9 +52,9 @@ namespace ALBEVAN.Common.Droid.Helpers
 
 
           int totalItemsCount = listAdapter.Count; 
-          int rowNumber = 2; 
+          int columnCount = 2; 
 
-          for (int pos = 0; pos < totalItemsCount; pos += rowNumber)
+          for (int pos = 0; pos < totalItemsCount; pos += columnCount)
           {
             Android.Views.View listItem = listAdapter.GetView(pos, null, gridView);
             if (listItem is ViewGroup) {
