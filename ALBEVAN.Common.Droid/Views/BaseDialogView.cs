@@ -62,9 +62,9 @@ namespace ALBEVAN.Common.Droid.Views
         /// <param name="request">Request.</param>
         public static void ChangePresentation(Context context, BaseNavigationRootView.CommandType command, Type viewModelType = null, MvxViewModelRequest request = null)
         {
-            var baseType = NavigationViewPresenter.GetViewType<BaseDialogView>(viewModelType);
+            var viewType = NavigationViewPresenter.GetViewType<BaseDialogView>(viewModelType);
 
-            var intent = new Intent(context, baseType);
+            var intent = new Intent(context, viewType);
             intent.PutExtra(COMMAND, (int)command);
             if (viewModelType != null)
             {

@@ -140,8 +140,8 @@ namespace ALBEVAN.Common.Droid.Views
                 calendarIntent.PutExtra("allDay", false); 
                 calendarIntent.PutExtra("dtend", beginTime.TimeInMillis + duration);
                 calendarIntent.PutExtra("endTime", beginTime.TimeInMillis + duration);
-                var isCanceled = ClassDetailsViewModel.IsCancelled ? " (Canceled)" : string.Empty;
-                var title = string.Format("{0}{1}", ClassDetailsViewModel.Name, isCanceled);
+                var canceledSuffix = ClassDetailsViewModel.IsCancelled ? " (Canceled)" : string.Empty;
+                var title = string.Format("{0}{1}", ClassDetailsViewModel.Name, canceledSuffix);
                 calendarIntent.PutExtra("title", title);
                 calendarIntent.PutExtra("eventLocation", ClassDetailsViewModel.CurrentClass.Club.ClubName);
                 calendarIntent.PutExtra("eventLocation", ClassDetailsViewModel.CurrentClass.Club.ClubName);
@@ -242,9 +242,9 @@ namespace ALBEVAN.Common.Droid.Views
         {
             Button shareButton = this.View.FindViewById<Button>(Resource.Id.share_button);
             shareButton.Enabled = true;
-            var intent = _packageIntents.First(x => x.Index == which);
-            _dataManager.TrackSocial(intent.AppName, string.Format("Share class {0} with {1}", ClassDetailsViewModel.Description, intent.AppName));
-            StartActivity(intent.Intent);
+            var shareInfo = _packageIntents.First(x => x.Index == which);
+            _dataManager.TrackSocial(shareInfo.AppName, string.Format("Share class {0} with {1}", ClassDetailsViewModel.Description, shareInfo.AppName));
+            StartActivity(shareInfo.Intent);
             _packageIntents.Clear();
         }
 

@@ -27,8 +27,8 @@ namespace ALBEVAN.Common.Droid.Views
 			base.OnViewModelSet();
 			var viewModel = (NoLocationsDialogViewModel)this.ViewModel;
 
-			var transaction = new CommonDialogFragment (viewModel, Resource.Layout.Dialog_Notification);
-			transaction.Show (this.SupportFragmentManager, _nameDialogTagName);
+			var dialogFragment = new CommonDialogFragment (viewModel, Resource.Layout.Dialog_Notification);
+			dialogFragment.Show (this.SupportFragmentManager, _nameDialogTagName);
 
 		}
 	}

@@ -8,5 +8,5 @@ using ALBEVAN.Common.Droid.Helpers;
 
 namespace ALBEVAN.Common.Droid.UI.Controls
 {
-    public delegate void KeyboardEventHandler(object sender, KeyboardEventArgs isShown);
+    public delegate void KeyboardEventHandler(object sender, KeyboardEventArgs e);
 }
