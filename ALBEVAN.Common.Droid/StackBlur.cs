@@ -134,7 +134,7 @@ namespace ALBEVAN.Common.Droid
 				{
 					var colPixel = (int)(0xff000000 | (dv[rsum] << 16) | (dv[gsum] << 8) | dv[bsum]);
 					if (colPixel == unchecked((int) 0xff000000)) {
-						colPixel = unchecked ((int)0xffffff);
+						colPixel = 0xffffff;
 					}
 					pix [yi] = colPixel;
 
