@@ -17,9 +17,9 @@ namespace ALBEVAN.Common.Droid.Views {
 
         protected override void OnViewModelSet() {
             base.OnViewModelSet();
-            var dialog = (NoInternetDialogViewModel)ViewModel;
-            CommonDialogFragment mf = new CommonDialogFragment(dialog, Resource.Layout.Dialog_Notification);
-            mf.Show(SupportFragmentManager, _nameDialogTagName);
+            var viewModel = (NoInternetDialogViewModel)ViewModel;
+            CommonDialogFragment dialogFragment = new CommonDialogFragment(viewModel, Resource.Layout.Dialog_Notification);
+            dialogFragment.Show(SupportFragmentManager, _nameDialogTagName);
         }
     }
 }

@@ -17,9 +17,9 @@ namespace ALBEVAN.Common.Droid.Views {
 
         protected override void OnViewModelSet() {
             base.OnViewModelSet();
-            var dialog = (QuitConfirmationDialogViewModel)ViewModel;
-            CommonDialogFragment mf = new CommonDialogFragment(dialog, Resource.Layout.Dialog_Notification);
-            mf.Show(SupportFragmentManager, _nameDialogTagName);
+            var viewModel = (QuitConfirmationDialogViewModel)ViewModel;
+            CommonDialogFragment dialogFragment = new CommonDialogFragment(viewModel, Resource.Layout.Dialog_Notification);
+            dialogFragment.Show(SupportFragmentManager, _nameDialogTagName);
         }
     }
 }

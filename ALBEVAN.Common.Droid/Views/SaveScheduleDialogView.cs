@@ -17,9 +17,9 @@ namespace ALBEVAN.Common.Droid.Views {
 
         protected override void OnViewModelSet() {
             base.OnViewModelSet();
-            var dialog = (SaveScheduleDialogViewModel)ViewModel;
-            CommonDialogFragment mf = new CommonDialogFragment(dialog, Resource.Layout.Dialog_SaveSchedule);
-            mf.Show(SupportFragmentManager, _nameDialogTagName);
+            var viewModel = (SaveScheduleDialogViewModel)ViewModel;
+            CommonDialogFragment dialogFragment = new CommonDialogFragment(viewModel, Resource.Layout.Dialog_SaveSchedule);
+            dialogFragment.Show(SupportFragmentManager, _nameDialogTagName);
         }
     }
 }
