@@ -36,7 +36,7 @@ namespace ALBEVAN.Common.Droid.Views
             }
 
             var dialog = new Android.App.Dialog(Activity);
-            dialog.RequestWindowFeature(1);
+            dialog.RequestWindowFeature((int)WindowFeatures.NoTitle);
 
             var view = this.BindingInflate(_resourceId, null);
             dialog.SetContentView(view);
