@@ -18,7 +18,7 @@ namespace ALBEVAN.Common.Core.Services
 {
     public class ApiService : IApiService
     {
-        static string _baseVersionUrl = "X-LTCONNECT-APP";
+        static string _versionHeaderName = "X-LTCONNECT-APP";
 
         public ApiService()
         {

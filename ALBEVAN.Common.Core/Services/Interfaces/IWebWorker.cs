@@ -12,7 +12,7 @@ namespace ALBEVAN.Common.Core.Services.Interfaces
         Task<string> GetWithSSOAsync(string url, string ssoid, int timeout);
         Task<string> PostAsync(string url, string body, int timeout);
         Task<byte[]> DownloadDataAsync(string url);
-        Task<string> UploadFileAsync(string filename, byte[] contentBytes, string url, string formName, string acceptContentType, string ssoid, string baseVersionUrl, string versionName );
+        Task<string> UploadFileAsync(string filename, byte[] contentBytes, string url, string formName, string acceptContentType, string ssoid, string versionHeaderName, string versionName );
     }
 
 }
