@@ -1,4 +1,4 @@
-// Stand-in for the Java side of the TorsaNex barcode scanner SDK (007's binding; not served here), reached
+// Stand-in for the Java side of the TorsaNex barcode scanner SDK (Evsanix is its binding; not served here), reached
 // through the JNI stand-in: a barcode picker (made by the binding's constructor) keeps its scanning state and
 // its overlay view; the overlay keeps the listeners added to it. Scan is the camera: while a picker is scanning,
 // the barcode it reads goes to each of its overlay's listeners as Java's didScanBarcode(String, String) call.

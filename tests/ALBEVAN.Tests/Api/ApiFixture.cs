@@ -73,7 +73,7 @@ namespace ALBEVAN.Tests.Api
         }
     }
 
-    /// <summary>Stands in for the app's analytics service (004 AnalyticsService), which Setup registers.</summary>
+    /// <summary>Stands in for the app's analytics service (ALBEVAN.Common.Droid's AnalyticsService), which Setup registers.</summary>
     public class TestAnalytics : IAnalyticsService
     {
         public string UserName { get; set; }

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's Org.Json.JSONObject (not served here): the Java JSON object that 007's
+// Stand-in for Mono.Android's Org.Json.JSONObject (not served here): the Java JSON object that Evsanix's
 // TorsaNexScanSettings hands to and gets from Java (FromJSON/ToJSON); only its handle is used.
 using System;
 using Android.Runtime;
